@@ -1,0 +1,948 @@
+using Calranex.CtiOs.Util.Keywords;
+
+namespace Calranex.CtiOs.Util {
+
+		/// <summary>
+		/// Static-only, two-way map between keyword IDs and their text names. Both maps share the
+		/// same CtiOs_KeyInfo objects, built once in the static constructor from KeyInfoArray.
+		/// Every public member reads these maps, so all lookups see the full table.
+		/// </summary>
+		public class CtiOs_KeyStringMap {
+				/// <summary>
+				/// Name-keyed index, a non-generic SortedList. Lookups cost a binary search over
+				/// the names. A null name throws instead of returning null.
+				/// </summary>
+				protected internal static System.Collections.IDictionary m_NameIndexedMap;
+				/// <summary>
+				/// ID-keyed index, a Hashtable keyed by boxed int. Callers must box an int, not an
+				/// Enum_CtiOs. A boxed enum never equals a boxed int, so its lookup would always
+				/// miss.
+				/// </summary>
+				protected internal static System.Collections.IDictionary m_IDIndexedMap;
+				/// <summary>
+				/// Set in the static constructor from a StringBuilder, so it is a separate string
+				/// instance. By reference it is not the interned literal with the same text.
+				/// </summary>
+				protected internal static string m_cs;
+				/// <summary>
+				/// Source list that both maps are built from. Its order matters only where two
+				/// entries share an ID or a name: the later entry wins in that map.
+				/// </summary>
+				protected internal static CtiOs_KeyInfo[] KeyInfoArray;
+
+				/// <summary>
+				/// Private so the class is used only through its static members.
+				/// </summary>
+				private CtiOs_KeyStringMap() {
+				}
+
+				/// <summary>
+				/// Returns the text name for an enum keyword, or "Invalid" when the ID has no
+				/// entry. CTIOS_INVALID is itself named "Invalid", so the result alone cannot tell
+				/// a missing ID from that entry.
+				/// </summary>
+				public static string GetKeyName(Enum_CtiOs eKeyID) {
+
+						CtiOs_KeyInfo KeyInfo=null;
+
+						// Cast to int before boxing, to match the boxed-int keys in
+						// m_IDIndexedMap. Boxing the enum directly would make every lookup miss.
+						object obj=(int) eKeyID;
+						// The Hashtable indexer returns null for a missing key rather than
+						// throwing, which the check below relies on.
+						KeyInfo=(CtiOs_KeyInfo) m_IDIndexedMap[obj];
+						if( KeyInfo==null )
+								return "Invalid";
+
+						// Return KeyName
+						return KeyInfo.m_sKeyName;
+				}
+
+				/// <summary>
+				/// Same as the enum overload, for raw integers such as values read off the wire.
+				/// Any int is accepted. Negative or out-of-range values give "Invalid".
+				/// </summary>
+				public static string GetKeyName(int iKeyID) {
+						CtiOs_KeyInfo KeyInfo=null;
+
+						// Boxed as int, the same key type that the static constructor stores.
+						object obj=iKeyID;
+						// A miss yields null, not an exception.
+						KeyInfo=(CtiOs_KeyInfo) m_IDIndexedMap[obj];
+						if( KeyInfo==null )
+								return "Invalid";
+
+						// Return KeyName
+						return KeyInfo.m_sKeyName;
+				}
+
+				/// <summary>
+				/// Reverse lookup from text name to keyword. Matching is exact as the SortedList
+				/// compares keys, so "ecc" and "ECC" are different names. An unknown name gives
+				/// CTIOS_UNKNOWN. A null name throws ArgumentNullException from SortedList.
+				/// </summary>
+				public static Enum_CtiOs GetKeyID(string sKeyName) {
+						CtiOs_KeyInfo KeyInfo=null;
+
+						// The SortedList indexer returns null for an absent name.
+						KeyInfo=(CtiOs_KeyInfo) m_NameIndexedMap[sKeyName];
+
+						if( KeyInfo==null )
+								return Enum_CtiOs.CTIOS_UNKNOWN;
+
+						// m_KeyID is cast back to the enum, so the result is whatever ID the last
+						// entry with this name was stored under.
+						return (Enum_CtiOs) KeyInfo.m_KeyID;
+				}
+
+				/// <summary>
+				/// Self-check that the table and the keyword enum agree. It returns false at the
+				/// first failed rule and true only if all pass. It only reads the maps, so it can
+				/// be called any number of times.
+				/// </summary>
+				public static bool IsInSync() {
+						// Fails if the ID just before KeywordEnd resolves to the same name as
+						// KeywordEnd, and that name is "KeywordEnd". The two names can only match
+						// when both IDs map to one name.
+						if( GetKeyName(Int32_CtiOs.ekwKeywordEnd).Equals(GetKeyName(Int32_CtiOs.ekwKeywordEnd-1)) && GetKeyName(Int32_CtiOs.ekwKeywordEnd).Equals("KeywordEnd") )
+								return false;
+
+						// Every ID from 0 up to KeywordEnd-1 must have an entry. ID 721 is the one
+						// value allowed to resolve to "Invalid". With KeywordEnd at 760, this loop
+						// checks 760 IDs (0 to 759).
+						for( int i=0;i<=Int32_CtiOs.ekwKeywordEnd-1;i++ ) {
+								// "Invalid" is compared as a string, so this also catches an ID
+								// that maps to an entry whose name is "Invalid".
+								if( GetKeyName(i).Equals("Invalid") && i != 721 )
+										return false;
+						}
+
+						// The int and enum overloads must give the same name for each ID from 0
+						// through KeywordEnd inclusive. Both read the same Hashtable with the same
+						// boxed-int key.
+						for( int i=0;i<=Int32_CtiOs.ekwKeywordEnd;i++ ) {
+								if( !GetKeyName(i).Equals(GetKeyName((Enum_CtiOs) i)) )
+										return false;		// It is just the name by value
+						}
+
+						// The keyword count is fixed at 760. Adding or removing an enum member
+						// changes KeywordEnd and makes this method return false until the constant
+						// is updated.
+						if( 760 != Int32_CtiOs.ekwKeywordEnd )
+								return false;
+
+						// Same test as the one above. A second failing point gives the same
+						// result.
+						if( 760 != Int32_CtiOs.ekwKeywordEnd )
+								return false;
+
+						// All rules held, so each ID up to KeywordEnd resolves consistently.
+						return true;
+				}
+
+				/// <summary>
+				/// Runs once, before the first use of any static member, so callers never see empty
+				/// maps. An exception here would leave the type unusable for the rest of the
+				/// AppDomain.
+				/// </summary>
+				static CtiOs_KeyStringMap() {
+						// One entry per keyword. A new keyword needs both an enum member and an
+						// entry here, or IsInSync fails. Names must be unique, since GetKeyID
+						// keeps only the last entry per name. Entries may be in any order.
+						KeyInfoArray = new CtiOs_KeyInfo[] {
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INVOKEID,"InvokeID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_VERSIONNUMBER,"VersionNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_IDLETIMEOUT,"IdleTimeout"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PERIPHERALID,"PeripheralID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVICEMASK,"ServiceMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLMSGMASK,"CallMsgMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTATEMASK,"AgentStateMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVED,"Reserved"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PGSTATUS,"PGStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PERIPHERALTYPE,"PeripheralType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTATE,"AgentState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUS,"Status"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMCTICLIENTS,"NumCTIClients"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTIONCALLID,"ConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLTYPE,"CallType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTIONDEVICEIDTYPE,"ConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVICENUMBER,"ServiceNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVICEID,"ServiceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALERTINGDEVICETYPE,"AlertingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLINGDEVICETYPE,"CallingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLEDDEVICETYPE,"CalledDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LASTREDIRECTDEVICETYPE,"LastRedirectDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOCALCONNECTIONSTATE,"LocalConnectionState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTCAUSE,"EventCause"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPNUMBER,"SkillGroupNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPID,"SkillGroupID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERINGDEVICETYPE,"AnsweringDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HOLDINGDEVICETYPE,"HoldingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RETRIEVINGDEVICETYPE,"RetrievingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RELEASINGDEVICETYPE,"ReleasingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FAILINGDEVICETYPE,"FailingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PRIMARYDEVICEIDTYPE,"PrimaryDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PRIMARYCALLID,"PrimaryCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMPARTIES,"NumParties"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SECONDARYDEVICEIDTYPE,"SecondaryDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SECONDARYCALLID,"SecondaryCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONTROLLERDEVICETYPE,"ControllerDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ADDEDPARTYDEVICETYPE,"AddedPartyDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRANSFERRINGDEVICETYPE,"TransferringDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRANSFERREDDEVICETYPE,"TransferredDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIVERTINGDEVICETYPE,"DivertingDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATEDURATION,"StateDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_QUEUEDEVICETYPE,"QueueDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMQUEUED,"NumQueued"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SYSTEMEVENTID,"SystemEventID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SYSTEMEVENTARG1,"SystemEventArg1"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SYSTEMEVENTARG2,"SystemEventArg2"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SYSTEMEVENTARG3,"SystemEventArg3"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LINEHANDLE,"LineHandle"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LINETYPE,"LineType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NEWCONNECTIONCALLID,"NewConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NEWCONNECTIONDEVICEIDTYPE,"NewConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPPRIORITY,"SkillGroupPriority"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OBJECTSTATE,"ObjectState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRUNKUSEDDEVICETYPE,"TrunkUsedDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FAILURECODE,"FailureCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMSKILLGROUPS,"NumSkillGroups"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTREASONCODE,"EventReasonCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ACTIVECONNECTIONCALLID,"ActiveConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ACTIVECONNECTIONDEVICEIDTYPE,"ActiveConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ACTIVECONNECTIONDEVICEID,"ActiveConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OTHERCONNECTIONCALLID,"OtherConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OTHERCONNECTIONDEVICEID,"OtherConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OTHERCONNECTIONDEVICEIDTYPE,"OtherConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HELDCONNECTIONCALLID,"HeldConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HELDCONNECTIONDEVICEID,"HeldConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HELDCONNECTIONDEVICEIDTYPE,"HeldConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLPLACEMENTTYPE,"CallPlacementType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLMANNERTYPE,"CallMannerType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONSULTTYPE,"ConsultType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FACILITYTYPE,"FacilityType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PRIORITY,"Priority"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_POSTROUTE,"PostRoute"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATION,"Reservation"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALERTRINGS,"AlertRings"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALERTCALLERFIRST,"AlertCallerFirst"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERINGMACHINE,"AnsweringMachine"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALLOCATIONSTATE,"AllocationState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TYPEOFDEVICE,"TypeOfDevice"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLASSOFDEVICE,"ClassOfDevice"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMLINES,"NumLines"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMCALLDEVICES,"NumCallDevices"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMCALLS,"NumCalls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TONEDURATION,"ToneDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PAUSEDURATION,"PauseDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPSTATE,"SkillGroupState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_QUERYDEVICEDATATYPE,"QueryDeviceDataType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PERIPHERALERRORCODE,"PeripheralErrorCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTWORKMODE,"AgentWorkMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORID,"MonitorID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITOREDDEVICETYPE,"MonitoredDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLOPTION,"CallOption"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DESTINATIONCOUNTRY,"DestinationCountry"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERDETECTMODE,"AnswerDetectMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERDETECTTIME,"AnswerDetectTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERDETECTCONTROL1,"AnswerDetectControl1"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERDETECTCONTROL2,"AnswerDetectControl2"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTPORT,"ClientPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SESSIONID,"SessionID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVICESGRANTED,"ServicesGranted"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PERIPHERALONLINE,"PeripheralOnline"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DISTRIBUTION,"Distribution"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQNOW,"CallsQNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQTIMENOW,"CallsQTimeNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LONGESTCALLQNOW,"LongestCallQNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVAILTIMETOHALF,"AvailTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGGEDONTIMETOHALF,"LoggedOnTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYTIMETOHALF,"NotReadyTimetoHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTOHALF,"AgentOutCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTALKTIMETOHALF,"AgentOutCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTIMETOHALF,"AgentOutCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTOHALF,"AgentOutCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTIMETOHALF,"AgentOutCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTOHALF,"HandledCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTALKTIMETOHALF,"HandledCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTIMETOHALF,"HandledCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTOHALF,"IncomingCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTIMETOHALF,"IncomingCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTOHALF,"InternalCallsRcvdToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTIMETOHALF,"InternalCallsRcvdTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTOHALF,"InternalCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTIMETOHALF,"InternalcallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQHALF,"CallsQHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQTIMEHALF,"CallsQTimeHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LONGESTCALLQHALF,"LongestCallQHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVAILTIMETODAY,"AvailTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGGEDONTIMETODAY,"LoggedOnTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYTIMETODAY,"NotReadyTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTODAY,"AgentOutCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTALKTIMETODAY,"AgentOutCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTIMETODAY,"AgentOutCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTODAY,"AgentOutCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTIMETODAY,"AgentOutCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTODAY,"HandledCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTALKTIMETODAY,"HandledCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTIMETODAY,"HandledCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTODAY,"IncomingCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTIMETODAY,"IncomingCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRECVDTODAY,"InternalCallsRecvdToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRECVDTIMETODAY,"InternalCallsRecvdTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTODAY,"InternalCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTIMETODAY,"InternalCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQTODAY,"CallsQToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQTIMETODAY,"CallsQTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LONGESTCALLQTODAY,"LongestCallQToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVAILTIMESESSION,"AvailTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGGEDONTIMESESSION,"LoggedOnTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYTIMESESSION,"NotReadyTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSSESSION,"AgentOutCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTALKTIMESESSION,"AgentOutCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTIMESESSION,"AgentOutCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDSESSION,"AgentOutCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTIMESESSION,"AgentOutCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSSESSION,"HandledCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTALKTIMESESSION,"HandledCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTIMESESSION,"HandledCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDSESSION,"IncomingCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTIMESESSION,"IncomingCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSSESSION,"InternalCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSTIMESESSION,"InternalCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRECVDSESSION,"InternalCallsRecvdSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTIMESESSION,"InternalCallsRcvdTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDSESSION,"InternalCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTIMESESSION,"InternalCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSTODAY,"InternalCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSTIMETODAY,"InternalCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMNAMEDVARIABLES,"NumNamedVariables"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMNAMEDARRAYS,"NumNamedArrays"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSAFTERCALLTIMESESSION,"HandledCallsAfterCallTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSAFTERCALLTIMETOHALF,"HandledCallsAfterCallTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSAFTERCALLTIMETODAY,"HandledCallsAfterCallTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXACTIVECALLS,"MaxActiveCalls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXHELDCALLS,"MaxHeldCalls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXDEVICESINCONFERENCE,"MaxDevicesInConference"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRANSFERCONFERENCESETUP,"TransferConferenceSetup"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLEVENTSSUPPORTED,"CallEventsSupported"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLCONTROLSUPPORTED,"CallControlSupported"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OTHERFEATURESSUPPORTED,"OtherFeaturesSupported"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CCTIMESTAMP,"CCTimestamp"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLEMASK,"CallVariableMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLEDPARTYDISPOSITION,"CalledPartyDisposition"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSLOGGEDON,"AgentsLoggedOn"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSAVAIL,"AgentsAvail"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSNOTREADY,"AgentsNotReady"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSREADY,"AgentsReady"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGIN,"AgentsTalkingIn"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGOUT,"AgentsTalkingOut"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGOTHER,"AgentsTalkingOther"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSWORKNOTREADY,"AgentsWorkNotReady"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSWORKREADY,"AgentsWorkReady"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSBUSYOTHER,"AgentsBusyOther"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSRESERVED,"AgentsReserved"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSHOLD,"AgentsHold"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVAILTIMETO5,"AvailTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGGEDONTIMETO5,"LoggedOnTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYTIMETO5,"NotReadyTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTO5,"AgentOutCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTALKTIMETO5,"AgentOutCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSTIMETO5,"AgentOutCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTO5,"AgentOutCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTOUTCALLSHELDTIMETO5,"AgentOutCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTO5,"HandledCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTALKTIMETO5,"HandledCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSAFTERCALLTIMETO5,"HandledCallsAfterCallTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HANDLEDCALLSTIMETO5,"HandledCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTO5,"IncomingCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGCALLSHELDTIMETO5,"IncomingCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTO5,"InternalCallsRcvdTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTIMETO5,"InternalCallsRcvdTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTO5,"InternalCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSHELDTIMETO5,"InternalCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQ5,"CallsQ5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSQTIME5,"CallsQTime5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LONGESTCALLQ5,"LongestCallQ5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORYACTION,"SupervisoryAction"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TEAMID,"TeamID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMBEROFAGENTS,"NumberOfAgents"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONFIGOPERATION,"ConfigOperation"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIRECTION,"Direction"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RTPTYPE,"RTPType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BITRATE,"BitRate"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ECHOCANCELLATION,"EchoCancellation"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PACKETSIZE,"PacketSize"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PAYLOADTYPE,"PayloadType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTCONNECTIONCALLID,"AgentConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTCONNECTIONDEVICEIDTYPE,"AgentConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORCONNECTIONCALLID,"SupervisorConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORCONNECTIONDEVICEIDTYPE,"SupervisorConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DESKSETTINGSMASK,"DeskSettingsMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WRAPUPDATAINCOMINGMODE,"WrapupDataIncomingMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WRAPUPDATAOUTGOINGMODE,"WrapupDataOutgoingMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGOUTNONACTIVITYTIME,"LogoutNonActivityTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_QUALITYRECORDINGRATE,"QualityRecordingRate"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RINGNOANSWERTIME,"RingNoAnswerTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WORKMODETIMER,"WorkModeTimer"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RINGNOANSWERDN,"RingNoAnswerDN"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMBEROFAGENTTEAMS,"NumberOfAgentTeams"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MORE,"More"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LATSUPERVISORID,"LatSupervisorID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITORWARNINGMESSAGE,"SilentMonitorWarningMessage"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITORAUDIBLEINDICATION,"SilentMonitorAudibleIndication"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORASSISTCALLMETHOD,"SupervisorAssistCallMethod"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMERGENCYCALLMETHOD,"EmergencyCallMethod"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTORECORDONEMERGENCY,"AutoRecordOnEmergency"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RECORDINGMODE,"RecordingMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SEGMENTNUMBER,"SegmentNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSSESSION,"AutoOutCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTALKTIMESESSION,"AutoOutCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTIMESESSION,"AutoOutCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDSESSION,"AutoOutCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTIMESESSION,"AutoOutCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTODAY,"AutoOutCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTALKTIMETODAY,"AutoOutCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTIMETODAY,"AutoOutCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTODAY,"AutoOutCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTIMETODAY,"AutoOutCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTOHALF,"AutoOutCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTALKTIMETOHALF,"AutoOutCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTIMETOHALF,"AutoOutCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTOHALF,"AutoOutCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTIMETOHALF,"AutoOutCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTO5,"AutoOutCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTALKTIMETO5,"AutoOutCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSTIMETO5,"AutoOutCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTO5,"AutoOutCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOOUTCALLSHELDTIMETO5,"AutoOutCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSSESSION,"PreviewCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTALKTIMESESSION,"PreviewCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTIMESESSION,"PreviewCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDSESSION,"PreviewCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTIMESESSION,"PreviewCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTODAY,"PreviewCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTALKTIMETODAY,"PreviewCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTIMETODAY,"PreviewCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTODAY,"PreviewCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTIMETODAY,"PreviewCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTOHALF,"PreviewCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTALKTIMETOHALF,"PreviewCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTIMETOHALF,"PreviewCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTOHALF,"PreviewCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTIMETOHALF,"PreviewCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTO5,"PreviewCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTALKTIMETO5,"PreviewCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSTIMETO5,"PreviewCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTO5,"PreviewCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIEWCALLSHELDTIMETO5,"PreviewCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSSESSION,"ReserveCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTALKTIMESESSION,"ReserveCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTIMESESSION,"ReserveCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDSESSION,"ReserveCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTIMESESSION,"ReserveCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTODAY,"ReserveCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTALKTIMETODAY,"ReserveCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTIMETODAY,"ReserveCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTODAY,"ReserveCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTIMETODAY,"ReserveCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTOHALF,"ReserveCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTALKTIMETOHALF,"ReserveCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTIMETOHALF,"ReserveCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTOHALF,"ReserveCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTIMETOHALF,"ReserveCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTO5,"ReserveCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTALKTIMETO5,"ReserveCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSTIMETO5,"ReserveCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTO5,"ReserveCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVECALLSHELDTIMETO5,"ReserveCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BARGEINCALLSSESSION,"BargeInCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BARGEINCALLSTODAY,"BargeInCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BARGEINCALLSTOHALF,"BargeInCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BARGEINCALLSTO5,"BargeInCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERCEPTCALLSSESSION,"InterceptCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERCEPTCALLSTODAY,"InterceptCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERCEPTCALLSTOHALF,"InterceptCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERCEPTCALLSTO5,"InterceptCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORCALLSSESSION,"MonitorCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORCALLSTODAY,"MonitorCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORCALLSTOHALF,"MonitorCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORCALLSTO5,"MonitorCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WHISPERCALLSSESSION,"WhisperCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WHISPERCALLSTODAY,"WhisperCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WHISPERCALLSTOHALF,"WhisperCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WHISPERCALLSTO5,"WhisperCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMERGENCYCALLSSESSION,"EmergencyCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMERGENCYCALLSTODAY,"EmergencyCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMERGENCYCALLSTOHALF,"EmergencyCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMERGENCYCALLSTO5,"EmergencyCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGAUTOOUT,"AgentsTalkingAutoOut"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGPREVIEW,"AgentsTalkingPreview"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTALKINGRESERVATION,"AgentsTalkingReservation"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTERCALLSQNOW,"RouterCallsQNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVERMODE,"ServerMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REGISTEREDSERVICEID,"RegisteredServiceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVERDATA,"ServerData"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LONGESTROUTERCALLQNOW,"LongestRouterCallQNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CAMPAIGNID,"CampaignID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_QUERYRULEID,"QueryRuleID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TASKID,"TaskID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MRDID,"MRDID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMAGENTID,"ICMAgentID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTMODE,"AgentMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISAVAILABLE,"IsAvailable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXTASKLIMIT,"MaxTaskLimit"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXTASKS,"MaxTasks"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAKEROUTABLE,"MakeRoutable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REASON,"Reason"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PREVIOUSICMTASKID,"PreviousICMTaskID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMDISPOSITION,"ICMDisposition"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_APPLICATIONDISPOSITION,"ApplicationDisposition"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DOTHISWITHTASKONTHEWAY,"DoThisWithTaskOnTheWay"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISINTERRUPTED,"IsInterrupted"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERRUPTINGMRDID,"InterruptingMRDID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERRUPTINGINVOKEID,"InterruptingInvokeID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISNOTREADY,"IsNotReady"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVAILABLEDURATION,"AvailableDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMTASKS,"NumTasks"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PAUSED,"Paused"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TASKSTATE,"TaskState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OFFERDURATION,"OfferDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BEGINDURATION,"BeginDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERRUPTDURATION,"InterruptDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WRAPUPDURATION,"WrapupDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_READYCOUNT,"ReadyCount"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TYPE,"Type"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTID,"ClientID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTPASSWORD,"ClientPassword"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTSIGNATURE,"ClientSignature"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTEXTENSION,"AgentExtension"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTID,"AgentID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTLASTNAME,"AgentLastName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTFIRSTNAME,"AgentFirstName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTINSTRUMENT,"AgentInstrument"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANI,"ANI"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_USERTOUSERINFO,"UserToUserInfo"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DNIS,"DNIS"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIALEDNUMBER,"DialedNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLERENTEREDDIGITS,"CallerEnteredDigits"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE1,"CallVariable1"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE2,"CallVariable2"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE3,"CallVariable3"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE4,"CallVariable4"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE5,"CallVariable5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE6,"CallVariable6"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE7,"CallVariable7"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE8,"CallVariable8"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE9,"CallVariable9"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLE10,"CallVariable10"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTICLIENTSIGNATURE,"CTIClientSignature"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTICLIENTTIMESTAMP,"CTIClientTimestamp"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTIONDEVICEID,"ConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALERTINGDEVICEID,"AlertingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLINGDEVICEID,"CallingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLEDDEVICEID,"CalledDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LASTREDIRECTDEVICEID,"LastRedirectDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ANSWERINGDEVICEID,"AnsweringDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HOLDINGDEVICEID,"HoldingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RETRIEVINGDEVICEID,"RetrievingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RELEASINGDEVICEID,"ReleasingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FAILINGDEVICEID,"FailingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PRIMARYDEVICEID,"PrimaryDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SECONDARYDEVICEID,"SecondaryDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONTROLLERDEVICEID,"ControllerDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ADDEDPARTYDEVICEID,"AddedPartyDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTEDPARTYCALLID,"ConnectedPartyCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTEDPARTYDEVICEIDTYPE,"ConnectedPartyDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTEDPARTYDEVICEID,"ConnectedPartyDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRANSFERRINGDEVICEID,"TransferringDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRANSFERREDDEVICEID,"TransferredDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIVERTINGDEVICEID,"DivertingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_QUEUEDEVICEID,"QueueDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLWRAPUPDATA,"CallWrapupData"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_USERTEXT,"UserText"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NEWCONNECTIONDEVICEID,"NewConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OBJECTNAME,"ObjectName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRUNKUSEDDEVICEID,"TrunkUsedDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTSKILLGROUPNUMBER,"FltSkillGroupNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTSKILLGROUPID,"FltSkillGroupID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTSKILLGROUPPRIORITY,"FltSkillGroupPriority"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTSKILLGROUPSTATE,"FltSkillGroupState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTPASSWORD,"AgentPassword"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_POSITIONID,"PositionID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORID,"SupervisorID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ACTIVECONNDEVICEID,"ActiveConnDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OTHERCONNDEVICEID,"OtherConnDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HELDCONNDEVICEID,"HeldConnDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FACILITYCODE,"FacilityCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTLINEHANDLE,"FltLineHandle"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FLTLINETYPE,"FltLineType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLCONNECTIONCALLID,"CallConnectionCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLCONNECTIONDEVICEIDTYPE,"CallConnectionDeviceIDType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLCONNECTIONDEVICEID,"CallConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLDEVICETYPE,"CallDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLDEVICEID,"CallDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLDEVICECONNSTATE,"CallDeviceConnState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DTMFSTRING,"DTMFString"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTERCALLKEYDAY,"RouterCallKeyDay"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTERCALLKEYCALLID,"RouterCallKeyCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DATASTRUCTURE,"DataStructure"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSTATE,"CallState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITOREDDEVICEID,"MonitoredDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTHORIZATIONCODE,"AuthorizationCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ACCOUNTCODE,"AccountCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ORIGINATINGDEVICEID,"OriginatingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ORIGINATINGLINEID,"OriginatingLineID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTADDRESS,"ClientAddress"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EXPANDEDCALLCONTXT,"ExpandedCallContxt"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLCONTROLTABLE,"CallControlTable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORINSTRUMENT,"SupervisorInstrument"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ATCAGENTID,"AtcAgentID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTFLAGS,"AgentFlags"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ATCAGENTSTATE,"AtcAgentState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ATCSTATEDURATION,"AtcStateDuration"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTCONNECTIONDEVICEID,"AgentConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORCONNECTIONDEVICEID,"SupervisorConnectionDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LISTTEAMID,"ListTeamID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DEFAULTDEVICEPORTADDRESS,"DefaultDevicePortAddress"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVICENAME,"ServiceName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CUSTOMERPHONENUMBER,"CustomerPhoneNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CUSTOMERACCOUNTNUMBER,"CustomerAccountNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_APPLICATIONPATHID,"ApplicationPathID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_APPLICATIONDATA,"ApplicationData"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SCRIPTSELECTOR,"ScriptSelector"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_APPLICATIONSTRING1,"ApplicationString1"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_APPLICATIONSTRING2,"ApplicationString2"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTINFO,"AgentInfo"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTESELECTED,"RouteSelected"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPS,"SkillGroups"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ENABLEMENTMASK,"EnablementMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DEVICEID,"DeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_UNIQUEOBJECTID,"UniqueObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SERVEROBJECTID,"ServerObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NEWUNIQUEOBJECTID,"NewUniqueObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORED,"Monitored"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSTATUS,"CallStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTID,"EventID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MESSAGEID,"MessageID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MESSAGETYPE,"MessageType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DRIVERKEY,"DriverKey"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ECC,"ecc"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INDICATOR,"Indicator"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FORWARDTYPE,"ForwardType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FORWARDDEVICETYPE,"ForwardDeviceType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FORWARDING,"Forwarding"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LASTNUMBERTYPE,"LastNumberType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMCENTRALCONTROLLERTIME,"ICMCentralControllerTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATISTICS,"Statistics"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGOROUTGOING,"IncomingOrOutgoing"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WRAPUPOKENABLED,"WrapupOKEnabled"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATE,"State"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENT_MESSAGE_TEXT,"Text"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BMUDATAFIELD,"BMUDataField"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAKECALLSETUP,"MakeCallSetup"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLDEVICECONNECTIONSTATE,"CallDeviceConnectionState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTODAY,"InternalCallsRcvdToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDTIMETODAY,"InternalCallsRcvdTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INTERNALCALLSRCVDSESSION,"InternalCallsRcvdSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSSESSION,"ReservationCallsSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTALKTIMESESSION,"ReservationCallsTalkTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTIMESESSION,"ReservationCallsTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDSESSION,"ReservationCallsHeldSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTIMESESSION,"ReservationCallsHeldTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTODAY,"ReservationCallsToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTALKTIMETODAY,"ReservationCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTIMETODAY,"ReservationCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTIMETODAY,"ReservationCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTODAY,"ReservationCallsHeldToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTO5,"ReservationCallsTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTALKTIMETO5,"ReservationCallsTalkTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTIMETO5,"ReservationCallsHeldTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTIMETO5,"ReservationCallsTimeTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTO5,"ReservationCallsHeldTo5"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTOHALF,"ReservationCallsToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTALKTIMETOHALF,"ReservationCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTIMETOHALF,"ReservationCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSTIMETOHALF,"ReservationCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RESERVATIONCALLSHELDTOHALF,"ReservationCallsHeldToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTTIME,"EventTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTSERVER,"CurrentServer"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTPORT,"CurrentPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REASONCODE,"ReasonCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FAILEDSERVER,"FailedServer"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HEARTBEATINTERVAL,"HeartBeatInterval"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLIENTAGENTTEMPORARYID,"ClientAgentTemporaryID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CLASSIDENTIFIER,"ClassIdentifier"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISSUPERVISOR,"IsSupervisor"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LASTERROR,"LastError"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLREFERENCE,"CallReference"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTREFERENCE,"AgentReference"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTCALLREFERENCE,"AgentCallReference"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORFLAG,"MonitorFlag"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTIOSA,"CtiOsA"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTIOSB,"CtiOsB"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PORTA,"PortA"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PORTB,"PortB"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HEARTBEAT,"Heartbeat"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAXHEARTBEATS,"MaxHeartbeats"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTAGENT,"CurrentAgent"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTCALL,"CurrentCall"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTFILTER,"CurrentFilter"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTS,"Agents"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLS,"Calls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WAITOBJECTS,"WaitObjects"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OBJECTREFERENCES,"ObjectReferences"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DESKTOPSETTINGS,"DesktopSettings"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLVARIABLES,"CallVariables"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLREFERENCEOBJECTID,"CallReferenceObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RECORDENABLE,"RecordEnable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMEOFDAY,"TimeOfDay"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTIONMODE,"ConnectionMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRYINGSERVER,"TryingServer"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRYINGPORT,"TryingPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRYINGSINCE,"TryingSince"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MESSAGEFILTER,"MessageFilter"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DESKTOPTYPE,"DesktopType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORBTNENABLEMENTMASK,"SupervisorBtnEnablementMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ERRORMESSAGE,"ErrorMessage"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MODE,"Mode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALL,"Call"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPNAME,"SkillGroupName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OLDUNIQUEOBJECTID,"OldUniqueObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EMBEDDEDARGS,"EmbeddedArgs"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTMASK,"EventMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ID,"ID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FILTER,"Filter"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CILCONNECTIONID,"CILConnectionID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INCOMINGWRAPUPSTRINGS,"IncomingWrapupStrings"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_OUTGOINGWRAPUPSTRINGS,"OutgoingWrapupStrings"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYREASONCODES,"NotReadyReasonCodes"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGOUTREASONCODES,"LogoutReasonCodes"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DRIVERID,"DriverID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPNUMBERS,"SkillGroupNumbers"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TARGET,"Target"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SOURCE,"Source"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORKEY,"SupervisorKey"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BARGEDINCALLID,"BargedInCallID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TEAMUNIQUEID,"TeamUniqueID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_VALIDCALLS,"ValidCalls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSBARMESSAGE,"StatusBarMessage"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FAILOVERREQUIRED,"FailoverRequired"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTIOSSYSTEMEVENTID,"CTIOSSystemEventID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUTOLOGIN,"AutoLogin"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SAVEDAGENTSTATE,"SavedAgentState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WAITINGFORRECOVERY,"WaitingforRecovery"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SAVEDLOGININFO,"SavedLoginInfo"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_EVENTTYPE,"EventType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REQUESTID,"RequestID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NONCLIENTREQUEST,"NonClientRequest"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMERINTERVAL,"TimerInterval"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMERCOUNT,"TimerCount"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CTICLIENTS,"CTIClients"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NOTREADYREASONREQUIRED,"NotReadyReasonRequired"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGOUTREASONREQUIRED,"LogoutReasonRequired"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FILTERTARGET,"FilterTarget"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CCT,"CCT"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORREFERENCE,"SupervisorReference"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTNAME,"AgentName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORAGENTSTATE,"SupervisorAgentState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FILTERGROUP,"FilterGroup"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_GLOBALCONFIGSVRA,"GlobalConfigSvrA"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_GLOBALCONFIGSVRB,"GlobalConfigSvrB"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WARNIFALREADYLOGGEDIN,"WarnIfAlreadyLoggedIn"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DONTSAVESTATE,"DontSaveState"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALLONLINEFORPERIPH,"AllOnlineForPeriph"),
+				                            new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PASSWORDENCRYPTIONTYPE, "PasswordEncryptionType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DTMF,"DTMF"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIALTONE,"DialTone"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ORIGINATING_TONE,"OriginatingTone"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RINGIN_TONE,"RingInTone"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ALL_TONES,"All"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMENTERPRISEUNIQUEID,"ICMEnterpriseUniqueID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSSYSTEM,"StatusSystem"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSCTISERVER,"StatusCTIServer"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSCTISERVERDRIVER,"StatusCtiServerDriver"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSCENTRALCONTROLLER,"StatusCentralController"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSPERIPHERALS,"StatusPeripherals"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSINSTRUMENT,"StatusInstrument"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DIALPADSOUNDVOLUME,"DialpadSoundVolume"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SCREENPREFERENCES,"ScreenPreferences"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MAKECALL,"MakeCall"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLOPTIONSBITMASK,"CallOptionsBitMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SKILLGROUPSTATISTICS,"SkillGroupStatistics"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_GRID,"Grid"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_COLUMNS,"Columns"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HEADER,"Header"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_WIDTH,"Width"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENT,"Agent"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CALLSHANDLEDTODAY,"CallsHandledToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMELOGGEDINTODAY,"TimeLoggedInToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMETALKINGTODAY,"TimeTalkingToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMEHOLDINGTODAY,"TimeHoldingToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMENOTREADYTODAY,"TimeNotReadyToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGTALKTIMETODAY,"AvgTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHOLDTIMETODAY,"AvgHoldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLETIMETODAY,"AvgHandleTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGIDLETIMETODAY,"AvgIdleTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PERCENTUTILIZATIONTODAY,"PercentUtilizationToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSTATISTICS,"AgentStatistics"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TIMEREADYTODAY,"TimeReadyToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CHAT_MESSAGE,"Message"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CHAT_SOURCE,"ChatSource"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PROFILENAME,"ProfileName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SHOWFIELDBITMASK,"ShowFieldBitMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGIN,"Login"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTIONPROFILES,"ConnectionProfiles"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DISTRIBUTIONFILTERLIST,"DistributionFilterList"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DISTRIBUTIONCONNECTIONLIST,"DistributionConnectionList"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGCALLSQTIMENOW,"AvgCallsQTimeNow"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSTALKTIMETOHALF,"AvgAgentOutCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSTIMETOHALF,"AvgAgentOutCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSHELDTIMETOHALF,"AvgAgentOutCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSTALKTIMETOHALF,"AvgHandledCallsTalkTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSAFTERCALLTIMETOHALF,"AvgHandledCallsAfterCallTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSTIMETOHALF,"AvgHandledCallsTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINCOMINGCALLSHELDTIMETOHALF,"AvgIncomingCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINTERNALCALLSRCVDTIMETOHALF,"AvgInternalCallsRcvdTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINTERNALCALLSHELDTIMETOHALF,"AvgInternalCallsHeldTimeToHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGCALLSQTIMEHALF,"AvgCallsQTimeHalf"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSTALKTIMETODAY,"AvgAgentOutCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSTIMETODAY,"AvgAgentOutCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGAGENTOUTCALLSHELDTIMETODAY,"AvgAgentOutCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSTALKTIMETODAY,"AvgHandledCallsTalkTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSAFTERCALLTIMETODAY,"AvgHandledCallsAfterCallTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGHANDLEDCALLSTIMETODAY,"AvgHandledCallsTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINCOMINGCALLSHELDTIMETODAY,"AvgIncomingCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINTERNALCALLSRCVDTIMETODAY,"AvgInternalCallsRcvdTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGINTERNALCALLSHELDTIMETODAY,"AvgInternalCallsHeldTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AVGCALLSQTIMETODAY,"AvgCallsQTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MEASUREDCALLQTIME,"MeasuredCallQTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DEVICEUNIQUEOBJECTID,"DeviceUniqueObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISTRANSFERCONTROLLER,"IsTransferController"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FINALATTEMPT,"FinalAttempt"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ECC_ID,"user."),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ECC_SHORT_ID,"user"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ECC_BA_ID,"BA"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTTIME,"CurrentTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_THRESHOLDTIME,"ThresholdTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CURRENTPROFILE,"CurrentProfile"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DISABLESKILLGROUPSTATISTICS,"DisableSkillgroupStatistics"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DISABLEAGENTSTATISTICS,"DisableAgentStatistics"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REJECTIFALREADYLOGGEDIN,"RejectIfAlreadyLoggedIn"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGINTIMEOUT,"LoginTimeout"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGINTIME,"LoginTime"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISAGENTTEAMMEMBER,"IsAgentTeamMember"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AUDIOMODE,"AudioMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSESSIONSTATUS,"SMSessionStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITOREDUNIQUEOBJECTID,"MonitoredUniqueObjectID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITOREDDEVICEIPADDRESS,"MonitoredDeviceIPAddress"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MEDIATERMINATIONPORT,"MediaTerminationPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_IPCCSILENTMONITORENABLED,"IPCCSilentMonitorEnabled"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TEXTMESSAGE,"TextMessage"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRACEMASK,"TraceMask"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CILCLIENTID,"CILClientID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MISSEDHEARTBEATS,"MissedHeartBeats"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSUMMARYSYSTEMSTATUS,"AgentSummarySystemStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_DODEFAULTMESSAGEHANDLING,"DoDefaultMessageHandling"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORINGHOSTNAME,"MonitoringHostName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_FORCEDDISCONNECT,"ForcedDisconnect"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITORFORCEMONITOREDMODE,"SilentMonitorForceMonitoredMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTERCALLKEYSEQUENCENUMBER,"RouterCallKeySequenceNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRUNKNUMBER,"TrunkNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TRUNKGROUPNUMBER,"TrunkGroupNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTAVAILABILITYSTATUS,"AgentAvailabilityStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSICMAVAILABLE,"AgentsICMAvailable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSAPPLICATIONAVAILABLE,"AgentsApplicationAvailable"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMAVAILABLETIMESESSION,"ICMAvailableTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTABLETIMESESSION,"RoutableTimeSession"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ICMAVAILABLETIMETODAY,"ICMAvailableTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ROUTABLETIMETODAY,"RoutableTimeToday"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TOS,"TOS"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONNECTTIMEOUT,"ConnectTimeout"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORSESSIONSNAPSHOTMODE,"MonitorSessionSnapshotMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SAVEDAGENTID,"SavedAgentId"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ORIGINATINGSERVERID,"OriginatingServerID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ORIGINATINGCILCLIENTID,"OriginatingClientID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STATUSCODE,"StatusCode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORINGIPADDRESS,"MonitoringIPAddress"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORINGIPPORT,"MonitoringIPPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSESSIONKEY,"SMSessionKey"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_TARGETCILCLIENTID,"TargetCILClientID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RECORDTYPE,"RecordType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_LOGINNAME,"LoginName"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMRECORDS,"NumRecords"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_HEARTBEATTIMEOUT,"HeartbeatTimeout"),
+             						        new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_INVALID,"Invalid"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMMANAGERMODE,"SMManagerMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SUPERVISORMODE,"SupervisorMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITORMODEPWD,"MonitorModePwd"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SECURECONNECTION,"SecureConnection"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONFIGTYPE,"ConfigType"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_CONFIGURATIONINFORMATION,"ConfigurationInformation"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTSKILLTARGETID,"AgentSkillTarget"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_BLOCKALLEVENTS,"BlockAllEvents"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_ISAUTHENTICATED,"IsAuthenticated"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSADDR,"SMSAddr"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSLISTENPORT,"SMSListenPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSTOS,"SMSTOS"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSHEARTBEATS,"SMSHeartbeats"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSRETRIES,"SMSRetries"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_MONITOREDDEVICEIPPORT,"MonitoredDeviceIPPort"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PCAPDEVICE,"PCAPDevice"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_REMOTELOGIN,"RemoteLogin"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTREMOTENUMBER,"AgentRemoteNumber"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_AGENTCALLMODE,"AgentCallMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_RASCALLMODE,"RasCallMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSCLUSTER,"Cluster"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITORSERVICE,"SilentMonitorService"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSCONNECTINFO,"ConnectInfo"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SMSFORWARDREQUEST,"SMSForwardRequest"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_PRODUCTVERSION,"ProductVersion"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_INITIATOR,"SilentMonitorInitiator"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_TARGET,"SilentMonitorTarget"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_MODE,"SilentMonitorMode"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_INITIATING_AGENTUID,"SilentMonitorInitiatingAgentUID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_TARGET_AGENTUID,"SilentMonitorTargetAgentUID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_INITIATING_DEVICEID,"SilentMonitorInitiatingDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_TARGET_DEVICEID,"SilentMonitorTargetDeviceID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_CALLUID,"SilentMonitorCallUID"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_CALLDISPOSITION,"SilentMonitorCallDisposition"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_SILENTMONITOR_STATUS,"SilentMonitorStatus"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_NUMSILENTMONITORTARGETCALLS,"NumSilentMonitorTargetCalls"),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_STOPSMNONACDCALL, String_CtiOs.S_STOPSMNONACDCALL),
+						                    new CtiOs_KeyInfo(Enum_CtiOs.CTIOS_KEYWORDEND,"KeywordEnd")
+						                };
+						// Built through StringBuilder, so the field holds its own instance rather
+						// than the shared interned literal.
+						m_cs=new System.Text.StringBuilder("CtiOs_KeyStringMap_m_cs").ToString();
+						
+						// Static fields start as null, so both maps are created here. The capacity
+						// is set to the entry count so that filling them needs no regrowth.
+						if( m_NameIndexedMap == null )
+								m_NameIndexedMap = new System.Collections.SortedList( KeyInfoArray.Length );
+
+						// The Hashtable is sized to the entry count for the same reason as the
+						// SortedList above.
+						if( m_IDIndexedMap == null )
+								m_IDIndexedMap = new System.Collections.Hashtable( KeyInfoArray.Length );
+
+						// Fills both maps from one pass over the array. An indexer assignment
+						// replaces a duplicate key instead of throwing as Add would. So a repeated
+						// name or ID silently keeps the later entry.
+						foreach ( CtiOs_KeyInfo KeyInfo in KeyInfoArray ) {
+								// The SortedList keeps names sorted as they are added. Using the
+								// indexer means a repeated name overwrites the earlier entry
+								// rather than failing.
+								m_NameIndexedMap[KeyInfo.m_sKeyName] = KeyInfo;
+
+								// Unboxed to int here so the stored key type matches the boxed-int
+								// lookups in GetKeyName.
+								int iKeyID = (int) KeyInfo.m_KeyID;
+								// A repeated ID replaces the earlier entry, so GetKeyName returns
+								// the later name for that ID.
+								m_IDIndexedMap[iKeyID] = KeyInfo;
+						}
+				}
+
+		}
+}
