@@ -178,8 +178,10 @@ namespace Agilent.SoldaTor.Util.netutil
                     }//end else newly  created.
                 }//end for loop
                  //for each key, find the refdatafilepath and then update the arraylist of objects.
-                foreach (string path in result.Keys)
+                foreach (string key in result.Keys)
                 {
+                    // The folder is read under the row's own path; the upper-cased key only groups.
+                    string path = ((Obj)result[key][0]).ndr("rawdatafile").Value.ToString();
                     string refdatafile = string.Empty;
                     //load the sample.mac in this  path
                     if (IsInfoInDataPath(path))
@@ -188,7 +190,7 @@ namespace Agilent.SoldaTor.Util.netutil
                         Sample cS = new Sample(path);
                         refdatafile = cS.RefDataFilePath;
                     }//end isinfoindatafolder
-                    foreach (Obj wI_Chr2 in result[path])
+                    foreach (Obj wI_Chr2 in result[key])
                     {
                         //make sure that  there is a refdatafile value in  there.
                         if (!wI_Chr2["Refdatafile"].Exists)
@@ -214,16 +216,19 @@ namespace Agilent.SoldaTor.Util.netutil
                         //if we have a ref datafile then make sure it is absolute if it is not rooted.
                         if (!String.IsNullOrEmpty(refdatafile))
                         {
+                            // The full path is kept apart, so the next row of the folder still
+                            // gets the reference as written.
+                            string refdatafull = refdatafile;
                             if (!Path.IsPathRooted(refdatafile))
                             {
                                 // A relative reference is resolved against the parent of this data
                                 // folder, using only its file name. For example, C:\Data\A.D with
                                 // "B.D" gives C:\Data\B.D.
-                                refdatafile = Path.Combine(Path.GetDirectoryName(path), Path.GetFileName(refdatafile));
+                                refdatafull = Path.Combine(Path.GetDirectoryName(path), Path.GetFileName(refdatafile));
                             }
-                            wI_Chr2["Refdatafile_full"].Value = (object)refdatafile;
+                            wI_Chr2["Refdatafile_full"].Value = (object)refdatafull;
                             //now check if refdatafile exists or not.
-                            if (Directory.Exists(refdatafile))
+                            if (Directory.Exists(refdatafull))
                             {
                                 wI_Chr2["Refdatafile_exists"].Value = 1;
                             }//end if exists
