@@ -13,7 +13,7 @@ fi
 dotnet build Solution.slnx -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll | tee /tmp/xunit-summary.$$
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow | tee /tmp/xunit-summary.$$
 rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.
