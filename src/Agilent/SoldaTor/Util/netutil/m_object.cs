@@ -990,7 +990,7 @@ namespace Agilent.SoldaTor.Util.netutil
                             string hppath = (string)pathndr.Value;
                             // The first path seen only seeds the comparison; each later path is
                             // compared with the one before it.
-                            if (firstpath.ToUpper() != hppath && firstpath != string.Empty)
+                            if (firstpath.ToUpper() != hppath.ToUpper() && firstpath != string.Empty)
                                 return 1;
                             firstpath = hppath;
                         }
