@@ -23,24 +23,23 @@ namespace Agilent.SoldaTor.Util.CpProxyLib
 
 		public bool GetVarString(string name, ref string value)
 		{
-			lock (s_vars)
-			{
-				object stored;
-				if (!s_vars.TryGetValue(name, out stored) || !(stored is string))
-					return false;
-				value = (string)stored;
-				return true;
-			}
+			return GetVar(name, ref value);
 		}
 
 		public bool GetVarNumber(string name, ref double value)
 		{
+			return GetVar(name, ref value);
+		}
+
+		/// <summary>Leaves the value as it is when the variable is missing or of another type.</summary>
+		private static bool GetVar<T>(string name, ref T value)
+		{
 			lock (s_vars)
 			{
 				object stored;
-				if (!s_vars.TryGetValue(name, out stored) || !(stored is double))
+				if (!s_vars.TryGetValue(name, out stored) || !(stored is T))
 					return false;
-				value = (double)stored;
+				value = (T)stored;
 				return true;
 			}
 		}
