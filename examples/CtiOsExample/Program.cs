@@ -39,6 +39,14 @@ namespace CtiOsExample
 			Serialize buffer = new Serialize(0);
 			buffer.WriteInt(0x12345678);
 			Console.WriteLine("Serialize: wrote 0x12345678 as " + BitConverter.ToString(buffer.GetBytes(), 0, buffer.GetLength()) + ", read back 0x" + buffer.ReadInt().ToString("X8"));
+			try
+			{
+				buffer.ReadByte();
+			}
+			catch (CtiOsException e)
+			{
+				Console.WriteLine("Reading past the data: " + e.Message + " (" + Utility_Methods.GetSimpleClassName(e) + ")");
+			}
 
 			Console.WriteLine("Keyword " + Int32_CtiOs.ekwAgentState + ": " + CtiOs_KeyStringMap.GetKeyName(Int32_CtiOs.ekwAgentState));
 		}
