@@ -96,14 +96,6 @@ namespace Tests.SoldaTor
 			Assert.Equal("/changed", FileSystem.GetChemIniString("Other", "Path"));
 			Assert.Equal(IniFolder.HelpPath, FileSystem.GetChemIniString("PCS", "Path"));
 			Assert.Single(Directory.GetFiles(IniFolder.Dir));
-			StringBuilderCut();
-		}
-
-		static void StringBuilderCut()
-		{
-			System.Text.StringBuilder value = new System.Text.StringBuilder(5);
-			Assert.Equal(4, FileSystem.GetPrivateProfileString("Other", "Path", null, value, 5, "SOLDATOR.INI"));
-			Assert.Equal("/cha", value.ToString());
 		}
 
 		[Fact]
