@@ -194,9 +194,7 @@ namespace Agilent.SoldaTor.Util.DopFacade
 					objs.InsertRange(0, Store.Read(path));
 				Reg saved = new Reg(Name);
 				saved.m_objs.AddRange(objs);
-				XmlDocument doc = new XmlDocument();
-				doc.AppendChild(Store.ToXml(doc, saved));
-				doc.Save(path);
+				Helper.DumpXml(saved, path);
 				return true;
 			}
 			catch (Exception)
