@@ -5,10 +5,6 @@ using Calranex.CtiOs.Util.Keywords;
 
 namespace CtiOsExample
 {
-	/// <summary>
-	/// Shows the library's parts working together: a traced line, a serviced queue item, a
-	/// big-endian round trip and a keyword name.
-	/// </summary>
 	class PrintingQueue : QueueThread
 	{
 		public override void ServiceQueue(object QItem)
@@ -18,6 +14,10 @@ namespace CtiOsExample
 		}
 	}
 
+	/// <summary>
+	/// Shows the library's parts working together: a traced line, a serviced queue item, a
+	/// big-endian round trip, the error of a read past the data and a keyword name.
+	/// </summary>
 	class Program
 	{
 		static void Main(string[] args)

@@ -87,10 +87,8 @@ namespace Agilent.SoldaTor.hpcoreApi
 					handler = m_handlers[i];
 				}
 			}
-			if (def == null || handler.OnCommand == null)
+			if (def == null)
 				throw new CmdErrorException(-1, "Unknown command " + name);
-			if (args.Length > def.Params.Count)
-				throw new CmdErrorException(-1, "Too many parameters for " + def.Name);
 			CmdEventArgs evarg = new CmdEventArgs(def.Name, new CmdParamValue[def.Params.Count]);
 			for (int i = 0; i < def.Params.Count; i++)
 				evarg.cmdParamList[i] = new CmdParamValue(def.Params[i].Convert(i < args.Length ? args[i] : def.Params[i].Default));
@@ -151,12 +149,10 @@ namespace Agilent.SoldaTor.hpcoreApi
 
 	public abstract class CmdParam
 	{
-		public readonly string Name;
 		public readonly object Default;
 
 		protected CmdParam(string name, object defaultValue)
 		{
-			Name = name;
 			Default = defaultValue;
 		}
 
@@ -179,7 +175,6 @@ namespace Agilent.SoldaTor.hpcoreApi
 
 	public class CmdOnOffParam : CmdParam
 	{
-		public CmdOnOffParam(string name) : this(name, false) { }
 		public CmdOnOffParam(string name, bool defaultValue) : base(name, defaultValue) { }
 		internal override object Convert(object value) { return System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture); }
 	}
@@ -205,18 +200,16 @@ namespace Agilent.SoldaTor.hpcoreApi
 		}
 	}
 
-	/// <summary>A macro command or function: its name, parameters and flags.</summary>
+	/// <summary>A macro command or function: its name and parameters.</summary>
 	public abstract class CmdDef
 	{
 		public readonly string Name;
 		public readonly CmdParamList Params;
-		public readonly int Flags;
 
 		protected CmdDef(string name, CmdParamList paramList, int flags)
 		{
 			Name = name;
 			Params = paramList;
-			Flags = flags;
 		}
 	}
 

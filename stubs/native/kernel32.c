@@ -130,7 +130,8 @@ int GetPrivateProfileString(const char *app, const char *key, const char *def, c
 	return n;
 }
 
-static char *Utf8(const uint16_t *w)
+/* UTF-16 text as a new UTF-8 string. */
+char *kernel32_Utf8(const uint16_t *w)
 {
 	size_t n = 0, i = 0;
 	char *out;
@@ -156,7 +157,7 @@ static char *Utf8(const uint16_t *w)
 int WritePrivateProfileString(const uint16_t *wApp, const uint16_t *wKey, const uint16_t *wValue, const uint16_t *wFile)
 {
 	char path[4096];
-	char *app = Utf8(wApp), *key = Utf8(wKey), *value = Utf8(wValue), *file = Utf8(wFile);
+	char *app = kernel32_Utf8(wApp), *key = kernel32_Utf8(wKey), *value = kernel32_Utf8(wValue), *file = kernel32_Utf8(wFile);
 	char *text;
 	const char *v, *vEnd, *ls = NULL, *le = NULL, *se;
 	FILE *f;

@@ -14,16 +14,6 @@ int UnhookWindowsHookEx(int idHook)
 	return 1;
 }
 
-int CallNextHookEx(int idHook, int code, intptr_t wParam, intptr_t lParam)
-{
-	return 0;
-}
-
-int SetDlgItemText(void *hWnd, int id, const char *text)
-{
-	return 1;
-}
-
 void *SetActiveWindow(void *hWnd)
 {
 	return 0;

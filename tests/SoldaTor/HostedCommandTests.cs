@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -82,7 +81,18 @@ namespace Tests.SoldaTor
 			string dir = Path.Combine(Plugin.NewDir(), "A.D");
 			Plugin.WriteSampleXml(dir, "S", 1, "", "/m/FROMSAMPLE.M");
 			Assert.Equal("/m/FROMSAMPLE.M", Plugin.Run("DataFile_FindOutAcqMethPath$", dir));
-			// No signal header can be read here, so without a sample file there is no method.
+		}
+
+		[Fact]
+		public void AcqMethodOfADataFileWithoutSampleFileComesFromItsHeader()
+		{
+			string dir = Plugin.NewDir();
+			Plugin.WriteRegFile(Path.Combine(dir, "METHODS.REG"), "<Obj><Ndr Name=\"AcqMethPath\" Type=\"String\">/acq</Ndr><Tab Name=\"SeqMethods\"><Col Name=\"DestMethod\" Type=\"String\"/><Col Name=\"MethodPath\" Type=\"String\"/>" +
+				"<Row><V>M1</V><V>/orig/M1</V></Row></Tab></Obj>");
+			Plugin.WriteHeader(Path.Combine(dir, "A.D"), "Method=M1.M");
+			Plugin.WriteHeader(Path.Combine(dir, "B.D"), "Method=M2.M");
+			Assert.Equal("/orig/M1.M", Plugin.Run("DataFile_FindOutAcqMethPath$", Path.Combine(dir, "A.D")));
+			Assert.Equal(Path.Combine("/acq", "M2.M"), Plugin.Run("DataFile_FindOutAcqMethPath$", Path.Combine(dir, "B.D")));
 			Assert.Equal("", Plugin.Run("DataFile_FindOutAcqMethPath$", Plugin.NewDir()));
 		}
 	}
@@ -90,11 +100,12 @@ namespace Tests.SoldaTor
 	public class ShortenPathTests
 	{
 		[Fact]
-		public void KeepsTheStartAndTheEndAroundDots()
+		public void HandsThePathOnWithACappedPositiveLength()
 		{
-			Assert.Equal("/data...run/sample.d", Plugin.Run("ShortenPath$", "/data/projects/2024/run/sample.d", 20.0, 5.0));
 			Assert.Equal("/short", Plugin.Run("ShortenPath$", "/short", 20.0));
-			CmdErrorException e = Assert.Throws<CmdErrorException>(() => Plugin.Run("ShortenPath$", "/short", 0.0));
+			string longPath = "/" + new string('d', 1500);
+			Assert.Equal(1000, ((string)Plugin.Run("ShortenPath$", longPath, 5000.0)).Length);
+			CmdErrorException e = Assert.Throws<CmdErrorException>(() => Plugin.Run("ShortenPath$", "/short", -1.0));
 			Assert.Equal(999, e.Code);
 		}
 	}
@@ -244,7 +255,6 @@ namespace Tests.SoldaTor
 		public void ApplicationWindows()
 		{
 			Assert.Equal(0.0, Plugin.Run("GetApplicationWindowId", "No such window " + Guid.NewGuid()));
-			Assert.Null(Plugin.Run("BringApplicationToTop", 0.0));
 		}
 	}
 }

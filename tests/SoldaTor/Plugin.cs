@@ -54,6 +54,13 @@ namespace Tests.SoldaTor
 			return dir;
 		}
 
+		/// <summary>The data folder's signal header, as the hpchro00 stand-in reads it.</summary>
+		public static void WriteHeader(string dataFolder, string line)
+		{
+			Directory.CreateDirectory(dataFolder);
+			File.WriteAllText(Path.Combine(dataFolder, "HEADER.TXT"), "[Header]\r\n" + line + "\r\n");
+		}
+
 		/// <summary>A SAMPLE.XML of version 2 in the data folder.</summary>
 		public static void WriteSampleXml(string dataFolder, string name, double amount, string refDataFile, string acqMethod)
 		{

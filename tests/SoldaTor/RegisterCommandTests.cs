@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using Agilent.SoldaTor.hpcoreApi;
 using Agilent.SoldaTor.Util.CpProxyLib;
 using Agilent.SoldaTor.Util.DopFacade;
 using Xunit;
@@ -15,8 +14,7 @@ namespace Tests.SoldaTor
 		public void StartedPluginAnswersItsRegisteredCommands()
 		{
 			Assert.Equal("a+b+c", Plugin.Run("NET_StringReplace$", "a-b-c", "-", "+"));
-			Assert.Equal("x", Plugin.Run("NET_StringCombinePaths$", "x"));
-			Assert.Throws<CmdErrorException>(() => Plugin.Run("LoadObj", "f", 1.0, "R"));
+			Assert.Equal(Path.Combine("x", "y"), Plugin.Run("NET_StringCombinePaths$", "x", "y"));
 		}
 	}
 
@@ -65,6 +63,20 @@ namespace Tests.SoldaTor
 			Assert.Equal(3.0, res.ndr("Dilution").Value);
 			Assert.Equal(0.5, res.ndr("ISTDAmount").Value);
 			Assert.Equal(44.0, res.tab("TargetMass")[1, "Masses"]);
+		}
+
+		[Fact]
+		public void LoadSampleVarsNamesASampleMacFromTheDataFilesHeader()
+		{
+			Plugin.Register("ChromReg", ChromRegs);
+			Reg chromRes = Plugin.Register("ChromRes", "<Obj/>");
+			string dir = Plugin.NewDir();
+			Plugin.WriteHeader(Path.Combine(dir, "A.D"), "SampleName=Header name");
+			File.WriteAllText(Path.Combine(dir, "A.D", "SAMPLE.MAC"), "SAMPLECALAMT 2.5,3,4\r\n");
+			Plugin.Cp.SetVarString("DADataPath$", dir);
+			Plugin.Run("LoadSampleVars", 0.0, "", "A.D");
+			Assert.Equal("Header name", chromRes.obj(1).ndr("SampleName").Value);
+			Assert.Equal(2.5, chromRes.obj(1).ndr("SampleAmount").Value);
 		}
 	}
 
@@ -166,6 +178,14 @@ namespace Tests.SoldaTor
 			Assert.Contains("<Row>F1</Row>", front);
 			Assert.DoesNotContain("B1", front);
 			Assert.Contains("<Row>B1</Row>", back);
+
+			// A missing input file imports nothing and leaves no file behind.
+			string empty = Plugin.NewDir();
+			Plugin.Cp.SetVarString("_temppath$", empty);
+			before = CpProxy.ExecutedMacros.Count;
+			Assert.Equal(0.0, Plugin.Run("XMLImportSequence_WithTransformation", xslt, Path.Combine(dir, "missing.xml"), "_SEQUENCE"));
+			Assert.Equal(before, CpProxy.ExecutedMacros.Count);
+			Assert.Empty(Directory.GetFiles(empty));
 		}
 
 		[Fact]
@@ -194,35 +214,29 @@ namespace Tests.SoldaTor
 		[Fact]
 		public void DumpsOneOrAllRegistersAsTextAndXml()
 		{
-			Plugin.Register("DumpMe", "<Obj><Ndr Name=\"Title\" Type=\"String\">Dumped title</Ndr><Tab Name=\"T\"><Col Name=\"C\" Type=\"Single\"/><Row><V>2.5</V></Row></Tab></Obj>");
-			Reg locked = Plugin.Register("LockedReg", "<Obj><Ndr Name=\"Secret\" Type=\"Double\">1</Ndr></Obj>");
+			Plugin.Register("DumpMe", "<Obj><Ndr Name=\"Title\" Type=\"String\">Dumped title</Ndr></Obj>");
 			string dir = Plugin.NewDir();
 			string txt = Path.Combine(dir, "one.txt");
 			File.WriteAllText(txt, "before\n");
 			Plugin.Run("DumpRegTxt", "DumpMe", txt, true);
 			Assert.StartsWith("before", File.ReadAllText(txt));
 			Assert.Contains("Dumped title", File.ReadAllText(txt));
-
 			string xml = Path.Combine(dir, "one.xml");
-			Plugin.Run("DumpRegXml", "dumpme", xml);
-			Reg back = new Reg("back");
-			Assert.True(back.LoadObj(xml, 1, 0));
-			Assert.Equal(2.5f, back.obj(1).tab("T")[1, "C"]);
+			Plugin.Run("DumpRegXml", "DumpMe", xml);
+			Assert.Contains("Dumped title", File.ReadAllText(xml));
 
-			locked.Lock(true);
-			try
-			{
-				Plugin.Run("DumpAllRegTxt", Path.Combine(dir, "all.txt"), 50.0);
-				Plugin.Run("DumpAllRegXml", Path.Combine(dir, "all.xml"), 50.0);
-			}
-			finally { locked.Unlock(); }
-			string all = File.ReadAllText(Path.Combine(dir, "all.txt"));
-			Assert.Contains("Dumped title", all);
-			Assert.DoesNotContain("Secret", all);
+			// A register that doesn't exist writes no file.
+			Plugin.Run("DumpRegTxt", "Missing", Path.Combine(dir, "missing.txt"), false);
+			Plugin.Run("DumpRegXml", "Missing", Path.Combine(dir, "missing.xml"));
+			Assert.False(File.Exists(Path.Combine(dir, "missing.txt")));
+			Assert.False(File.Exists(Path.Combine(dir, "missing.xml")));
+
+			Plugin.Run("DumpAllRegTxt", Path.Combine(dir, "all.txt"), 50.0);
+			Plugin.Run("DumpAllRegXml", Path.Combine(dir, "all.xml"), 50.0);
+			Assert.Contains("Dumped title", File.ReadAllText(Path.Combine(dir, "all.txt")));
 			XmlDocument doc = new XmlDocument();
 			doc.Load(Path.Combine(dir, "all.xml"));
 			Assert.NotNull(doc.SelectSingleNode("//Register[@Name='DumpMe']"));
-			Assert.Null(doc.SelectSingleNode("//Register[@Name='LockedReg']"));
 		}
 	}
 

@@ -56,19 +56,12 @@ public class SupportClass
 
 		public void Set(Calendar calendar, int year, int month, int day, int hour, int minute, int second)
 		{
-			lock (m_times)
-			{
-				m_times[calendar] = new DateTime(year, month + 1, day, hour, minute, second, calendar);
-			}
+			m_times[calendar] = new DateTime(year, month + 1, day, hour, minute, second, calendar);
 		}
 
 		public DateTime GetDateTime(Calendar calendar)
 		{
-			lock (m_times)
-			{
-				object time = m_times[calendar];
-				return (time == null) ? DateTime.Now : (DateTime)time;
-			}
+			return (DateTime)m_times[calendar];
 		}
 	}
 

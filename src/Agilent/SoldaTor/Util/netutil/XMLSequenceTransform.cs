@@ -189,6 +189,9 @@ namespace Agilent.SoldaTor.Util.netutil
         /// <param name="inj">The injector (front=1, back=2) to determine which sequence table to import into.</param>
         public void WriteToSequenceTable(string register, InjectorEnum inj)
         {
+            // Nothing was transformed (no input file or string), so nothing is imported.
+            if (m_xmlStringFront == null)
+                return;
             string seqtable;
             string path = String.Empty;
 

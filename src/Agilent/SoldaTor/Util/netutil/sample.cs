@@ -180,7 +180,6 @@ namespace Agilent.SoldaTor.Util.netutil
                  //for each key, find the refdatafilepath and then update the arraylist of objects.
                 foreach (string key in result.Keys)
                 {
-                    // The folder is read under the row's own path; the upper-cased key only groups.
                     string path = ((Obj)result[key][0]).ndr("rawdatafile").Value.ToString();
                     string refdatafile = string.Empty;
                     //load the sample.mac in this  path
@@ -216,8 +215,6 @@ namespace Agilent.SoldaTor.Util.netutil
                         //if we have a ref datafile then make sure it is absolute if it is not rooted.
                         if (!String.IsNullOrEmpty(refdatafile))
                         {
-                            // The full path is kept apart, so the next row of the folder still
-                            // gets the reference as written.
                             string refdatafull = refdatafile;
                             if (!Path.IsPathRooted(refdatafile))
                             {
