@@ -389,7 +389,7 @@ namespace Agilent.SoldaTor.Util.DopFacade
 		{
 			lock (Columns)
 			{
-				if (Columns.Exists(c => Store.Same(c.Name, name))) return;
+				if (ColExists(name)) return;
 				Column col = new Column { Name = name, Default = defaultValue };
 				for (int i = 0; i < m_rows; i++)
 					col.Values.Add(defaultValue);
