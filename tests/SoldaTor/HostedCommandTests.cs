@@ -176,7 +176,7 @@ namespace Tests.SoldaTor
 		[Fact]
 		public void StringAndPathFunctions()
 		{
-			Assert.Equal("", Plugin.Run("NET_StringReplace$", "abc", "", "x"));
+			Assert.Equal("abc", Plugin.Run("NET_StringReplace$", "abc", "", "x"));
 			Assert.Equal("b.txt", Plugin.Run("NET_StringGetFile$", " /a/b.txt "));
 			Assert.Equal("/a/", Plugin.Run("NET_StringGetDir$", "/a/b.txt"));
 			Assert.Equal("", Plugin.Run("NET_StringGetDir$", "b.txt"));

@@ -132,6 +132,13 @@ namespace Tests.SoldaTor
 			SampleMac.SampleMacModify(mac, 7, -1, -1, 2, -1);
 			Assert.Equal("SAMPLECALISTD 2,0.25", File.ReadAllLines(mac)[2]);
 			Assert.Equal("SAMPLECALAMT 1,2,3", File.ReadAllLines(mac + ".bak")[1]);
+
+			File.WriteAllText(mac, "SAMPLECALAMT 1.5,2,3\r\nSAMPLECALISTD,2,0.5\r\n");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try { SampleMac.SampleMacModify(mac, -1, -1, -1, -1, 0.25); }
+			finally { Thread.CurrentThread.CurrentCulture = culture; }
+			Assert.Equal(new[] { "SAMPLECALAMT 1.5,2,3", "SAMPLECALISTD 2,0.25" }, File.ReadAllLines(mac));
 		}
 
 		[Fact]

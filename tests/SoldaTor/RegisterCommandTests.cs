@@ -72,11 +72,15 @@ namespace Tests.SoldaTor
 			Reg chromRes = Plugin.Register("ChromRes", "<Obj/>");
 			string dir = Plugin.NewDir();
 			Plugin.WriteHeader(Path.Combine(dir, "A.D"), "SampleName=Header name");
-			File.WriteAllText(Path.Combine(dir, "A.D", "SAMPLE.MAC"), "SAMPLECALAMT 2.5,3,4\r\n");
+			File.WriteAllText(Path.Combine(dir, "A.D", "SAMPLE.MAC"), "SAMPLECALAMT,2.5,3,4\r\nSAMPLECALISTD,2,0.5\r\n");
 			Plugin.Cp.SetVarString("DADataPath$", dir);
 			Plugin.Run("LoadSampleVars", 0.0, "", "A.D");
 			Assert.Equal("Header name", chromRes.obj(1).ndr("SampleName").Value);
 			Assert.Equal(2.5, chromRes.obj(1).ndr("SampleAmount").Value);
+			Assert.Equal(3.0, chromRes.obj(1).ndr("Multiplier").Value);
+			Assert.Equal(4.0, chromRes.obj(1).ndr("Dilution").Value);
+			Assert.Equal(2.0, chromRes.obj(1).ndr("ISTDNum").Value);
+			Assert.Equal(0.5, chromRes.obj(1).ndr("ISTDAmount").Value);
 		}
 	}
 

@@ -1118,6 +1118,7 @@ namespace Agilent.SoldaTor.Util.netutil
 			if (rk == null)
 				return null;
 			value = rk.GetValue(sTextData);
+			rk.Close();
 			return value;
 		}
 

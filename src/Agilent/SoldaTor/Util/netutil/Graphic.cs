@@ -26,11 +26,10 @@ namespace Agilent.SoldaTor.Util.netutil
 		                break;
 		            }
 		            
-		            // The bitmap holds the file open until disposed, which is why Dispose comes
-		            // before the delete.
-		            Bitmap bmp = new Bitmap(bmpName);
-		            bmp.Save(gifName, ImageFormat.Gif);
-		            bmp.Dispose();
+		            // The bitmap holds the file open until disposed, which is why it is disposed
+		            // before the delete, also when the save fails.
+		            using (Bitmap bmp = new Bitmap(bmpName))
+		                bmp.Save(gifName, ImageFormat.Gif);
 		            try
 		            {
 		                File.Delete(bmpName);

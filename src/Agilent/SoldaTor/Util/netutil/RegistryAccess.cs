@@ -12,20 +12,20 @@ namespace Agilent.SoldaTor.Util.netutil
         {
             // Reads under HKEY_CURRENT_USER; if the subkey or value is absent, the call chain
             // throws rather than returning a default.
-            RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path);
-            return Convert.ToDouble(rkey.GetValue(key).ToString());
+            using (RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path))
+                return Convert.ToDouble(rkey.GetValue(key).ToString());
         }
 
         public static String GetRegistryString(String path, String key)
         {
-            RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path);
-            return rkey.GetValue(key).ToString();
+            using (RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path))
+                return rkey.GetValue(key).ToString();
         }
 
         public static void SetRegistryString(String path, String Key, String Value)
         {
-            RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path, true);
-            rkey.SetValue(Key, Value);
+            using (RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path, true))
+                rkey.SetValue(Key, Value);
         }
 
         /// <summary>
@@ -34,8 +34,8 @@ namespace Agilent.SoldaTor.Util.netutil
         /// </summary>
         public static void SetRegistryVal(String path, String Key, double dVal)
         {
-            RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path, true);
-            rkey.SetValue(Key, dVal);
+            using (RegistryKey rkey = Registry.CurrentUser.OpenSubKey(path, true))
+                rkey.SetValue(Key, dVal);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Collections;
+using System.Globalization;
 namespace Agilent.SoldaTor.Util.netutil
 {
     /// <summary>
@@ -56,8 +57,10 @@ namespace Agilent.SoldaTor.Util.netutil
                         if (strMacLine.StartsWith(strSampleCalIStd))
                         {
                             // The remainder after the keyword holds "number,amount"; for example "
-                            // 2,0.5" splits into "2" and "0.5".
+                            // 2,0.5" splits into "2" and "0.5". A comma right after the keyword is
+                            // the separator of the form "KEYWORD,n,amount".
                             string strValueLine = strMacLine.Substring(nSampleCalIStdLength);
+                            if (strValueLine.StartsWith(",")) strValueLine = strValueLine.Substring(1);
                             string[] strValues = strValueLine.Split(',');
                             string strSampleCalIStdCommand = strSampleCalIStd;
                             int inte = 1;
@@ -86,7 +89,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                 str = str.Trim();
                                 if (str != String.Empty)
                                 {
-                                    d = double.Parse(str);
+                                    d = double.Parse(str, CultureInfo.InvariantCulture);
                                 }
                                 doub = d;
                             }
@@ -102,12 +105,13 @@ namespace Agilent.SoldaTor.Util.netutil
                             // Every matched line is rewritten in the canonical form "KEYWORD
                             // n,amount", discarding any other fields or spacing.
                             arrLines.Add(strSampleCalIStdCommand + " " + inte.ToString() + "," +
-                                doub.ToString());
+                                doub.ToString(CultureInfo.InvariantCulture));
                         }
                         else if (strMacLine.StartsWith(strSampleCalAmt))
                         {
                             string strSampleCalAmtCommand = strSampleCalAmt;
                             string strValueLine = strMacLine.Substring(nSampleCalAmtLength);
+                            if (strValueLine.StartsWith(",")) strValueLine = strValueLine.Substring(1);
                             string[] strValues = strValueLine.Split(',');
                             double dSampleAmt = -1;
                             double dMul = -1;
@@ -123,7 +127,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                 str = str.Trim();
                                 if (str != String.Empty)
                                 {
-                                    d = double.Parse(str);
+                                    d = double.Parse(str, CultureInfo.InvariantCulture);
                                 }
                                 dSampleAmt = d;
                             }
@@ -133,7 +137,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                 str = str.Trim();
                                 if (str != String.Empty)
                                 {
-                                    d = double.Parse(str);
+                                    d = double.Parse(str, CultureInfo.InvariantCulture);
                                 }
                                 dMul = d;
                             }
@@ -143,7 +147,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                 str = str.Trim();
                                 if (str != String.Empty)
                                 {
-                                    d = double.Parse(str);
+                                    d = double.Parse(str, CultureInfo.InvariantCulture);
                                 }
                                 dDil = d;
                             }
@@ -160,8 +164,8 @@ namespace Agilent.SoldaTor.Util.netutil
                                 dDil = (double)dDilution;
                             }
                             // Fields absent from the original line are written as -1.
-                            arrLines.Add(strSampleCalAmtCommand + " " + dSampleAmt.ToString() + "," +
-                                dMul.ToString() + "," + dDil.ToString());
+                            arrLines.Add(strSampleCalAmtCommand + " " + dSampleAmt.ToString(CultureInfo.InvariantCulture) + "," +
+                                dMul.ToString(CultureInfo.InvariantCulture) + "," + dDil.ToString(CultureInfo.InvariantCulture));
                         }
                         else
                         {

@@ -17,6 +17,7 @@ namespace Agilent.SoldaTor.Util.netutil
                 try
                 {
                     attempts++;
+                    ret.Clear();
                     Reg r = new Reg("mttemp");
                     r.LoadObj(batchFile, 1, 1);
                     Tab t = r.obj(1).tab("RunTable");

@@ -7,7 +7,7 @@ namespace Agilent.SoldaTor.Util.netutil
         public static string Replace(string source, string search, string replace)
         {
             if (search == string.Empty)
-                return @"";
+                return source;
 
             return source.Replace(search, replace);
         }

@@ -225,13 +225,12 @@ namespace Agilent.SoldaTor.Util.netutil
                     }
                     writer.Close();
                 }
+                if (File.Exists(path) && !m_tempFiles.Contains(path))
+                    m_tempFiles.Add(path);
 
                 string safeRegister = (register ?? string.Empty).Replace("\"", string.Empty);
                 cpProxy.ExecuteNumFunction("XML_ImportWorklist(\"" + path + "\",0,0,0,0,\"" + safeRegister + "\",\"" + seqtable + "\",1)");
             }
-
-            if (File.Exists(path) && !m_tempFiles.Contains(path))
-                m_tempFiles.Add(path);
         }
 
         /// <summary>

@@ -229,6 +229,10 @@ namespace Agilent.SoldaTor.Util.netutil
                             {
                                 wI_Chr2["Refdatafile_exists"].Value = 1;
                             }//end if exists
+                            else
+                            {
+                                wI_Chr2["Refdatafile_exists"].Value = 0;
+                            }
                         }//end if not refdatafile
                     }//end for each
                 }//end for each path
@@ -289,9 +293,10 @@ namespace Agilent.SoldaTor.Util.netutil
         {
             bool bnd = false;
             bool bWriteBatch = false; //write batch file only when modified...
+            Reg batchreg = null;
             try
             {
-                Reg batchreg = new Reg("tempReg");
+                batchreg = new Reg("tempReg");
                 batchreg.LoadObj(filePath, 1, 0);
                 if (batchreg.NumObjs > 0)
                 {
@@ -378,7 +383,7 @@ namespace Agilent.SoldaTor.Util.netutil
                 }
             }
             catch { }
-            finally { }
+            finally { if (batchreg != null) batchreg.Dispose(); }
             return bnd;
         }
         internal static string GetAcqMethodPathFromAcqRes(string fullDataPath)
@@ -468,14 +473,14 @@ namespace Agilent.SoldaTor.Util.netutil
         #endregion static internal helpers
         #region private static helpers...
         /// <summary>
-        /// The part after the label is split on ','. Because the label is followed directly by a
-        /// comma, parts[0] is empty and stays at its default of 1. The number is then read from
-        /// parts[1] as the amount, as shown in the lines below.
+        /// The part after the label is split on ','. A comma directly after the label only
+        /// separates it from the number, so it is dropped first.
         /// </summary>
         private static void ReadIstdFromSampleMac(string line, ref Sample.ISTD istd)
         {
             // ISTD,<int NUMBER>,<float AMOUNT (in uG/ml)>
             line = line.Substring(ISTDLabel.Length);
+            if (line.StartsWith(",")) line = line.Substring(1);
             string[] parts;
             parts = line.Split(',');
             int ISTDNum = 1;
@@ -498,14 +503,14 @@ namespace Agilent.SoldaTor.Util.netutil
         }
 
         /// <summary>
-        /// Here too the leading comma leaves parts[0] empty, so the values shift. Amount takes the
-        /// number in the first field, multiplier takes the second, and dilution takes no value from
-        /// the line at all.
+        /// Here too a comma directly after the label is dropped, so amount, multiplier and
+        /// dilution are read from the first, second and third field.
         /// </summary>
         private static void ReadAmtFromSampleMac(string line, ref double SampleAmount, ref double Multiplier, ref double Dilution)
         {
             // SAMPLECALAMT,<float Amount>,<float Multiplier>,<float Dilution>
             line = line.Substring(AMTLabel.Length);
+            if (line.StartsWith(",")) line = line.Substring(1);
             string[] parts;
             parts = line.Split(',');
             if (parts.Length > 0)
