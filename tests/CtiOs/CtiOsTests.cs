@@ -70,6 +70,9 @@ namespace Tests.CtiOs
 		[Fact]
 		public void RollsPastMaxSizeAndKeepsTheArchiveLimit()
 		{
+			Directory.CreateDirectory(m_dir);
+			string otherUsers = Path.Combine(m_dir, "roll.another.000101.00.00.00.0000.log");
+			File.WriteAllText(otherUsers, "");
 			using (LogWrapper wrapper = new LogWrapper(Path.Combine(m_dir, "roll"), 1, 2, 1))
 			{
 				wrapper.SetTraceMask(Logger.TRACE_MASK_CRITICAL);
@@ -79,7 +82,19 @@ namespace Tests.CtiOs
 					Thread.Sleep(5);
 				}
 			}
-			Assert.Equal(2, Directory.GetFiles(m_dir, "roll*.log").Length);
+			Assert.Equal(2, Directory.GetFiles(m_dir, "roll." + Environment.UserName + ".*.log").Length);
+			Assert.True(File.Exists(otherUsers));
+
+			using (LogWrapper wrapper = new LogWrapper(Path.Combine(m_dir, "big"), 2 * 1024 * 1024, 4, 1))
+			{
+				wrapper.SetTraceMask(Logger.TRACE_MASK_CRITICAL);
+				for (int i = 0; i < 2; i++)
+				{
+					new Logger().Trace(Logger.TRACE_MASK_CRITICAL, "line");
+					Thread.Sleep(5);
+				}
+			}
+			Assert.Single(Directory.GetFiles(m_dir, "big*.log"));
 		}
 
 		[Fact]
@@ -131,6 +146,38 @@ namespace Tests.CtiOs
 			Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, queue.ThreadId);
 			Assert.False(queue.Post("late"));
 		}
+
+		class SlowQueue : QueueThread
+		{
+			public readonly List<object> Items = new List<object>();
+			public override void ServiceQueue(object QItem)
+			{
+				Thread.Sleep(200);
+				if ("fails".Equals(QItem)) throw new InvalidOperationException();
+				Items.Add(QItem);
+			}
+		}
+
+		[Fact]
+		public void WaitFlushedReturnsOnceItsOwnQueueIsServedToTheEnd()
+		{
+			SlowQueue queue = new SlowQueue();
+			bool flushed = false;
+			Thread waiter = new Thread(() => flushed = queue.WaitFlushed(-1));
+			waiter.Start();
+			Thread.Sleep(100);
+			SlowQueue other = new SlowQueue();
+			other.Start();
+			other.FlushQ();
+			Assert.True(other.WaitFlushed(5000));
+			queue.Start();
+			queue.Post("fails");
+			queue.Post("served");
+			queue.FlushQ();
+			Assert.True(waiter.Join(5000));
+			Assert.True(flushed);
+			Assert.Equal(new object[] { "served", null }, queue.Items);
+		}
 	}
 
 	public class SerializeTests
@@ -155,6 +202,7 @@ namespace Tests.CtiOs
 			Assert.Equal(0xfffffffeL, buffer.ReadUInt());
 			Assert.Equal(200, buffer.ReadUByte());
 			Assert.Throws<CtiOsException>(() => buffer.ReadByte());
+			Assert.Throws<CtiOsException>(() => buffer.ReadShort());
 		}
 
 		[Fact]

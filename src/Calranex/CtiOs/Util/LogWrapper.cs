@@ -298,9 +298,9 @@ namespace Calranex.CtiOs.Util
                                              "{0}.{1}.", tempFileName, traceDomainName.Trim());
             }
             m_fileName = tempFileName;
-            // Holds only the base name without the user part, such as "app". The file-count search
-            // pattern is built from it.
-            m_fileNameNoPath = logFileInfo.Name;
+            // Holds the name with the user part and without the folder, such as "app.user.". The
+            // file-count search pattern is built from it, so only this user's files are counted.
+            m_fileNameNoPath = Path.GetFileName(tempFileName);
             try
             {
                 CreateFile();
@@ -398,7 +398,7 @@ namespace Calranex.CtiOs.Util
                 long fileSizeBytes = m_logFileInfo.Length;
                 // The default of 2048 KB gives a limit of 2,097,152 bytes. The test runs before
                 // each line is written, so a file can pass the limit by one line.
-                if (fileSizeBytes >= (m_maxFileSizeKB * 1024))
+                if (fileSizeBytes >= (m_maxFileSizeKB * 1024L))
                 {
                     // log file is greater than specified size, create a new one
 
@@ -826,7 +826,11 @@ namespace Calranex.CtiOs.Util
             {
                 traceLine = GetTimeStamp() + " " + Evt.Description;
             }
-            WriteTraceLine(traceLine);
+            // Under the lock that a rollover takes, so lines never meet a writer being swapped.
+            lock (this)
+            {
+                WriteTraceLine(traceLine);
+            }
         }
 
         /// <summary>
@@ -1388,13 +1392,13 @@ namespace Calranex.CtiOs.Util
                     if (null != m_logFile)
                     {
                         m_logFile.Close();
+                        m_logFile = null;
                     }
 
                     if (null != m_expireMonitorTimer)
                     {
                         // Disposing the timer stops future expiry checks. A check that has already
-                        // started waits for this lock and then rolls over only if the closed file
-                        // has expired.
+                        // started waits for this lock and then finds no file, so it opens none.
                         m_expireMonitorTimer.Dispose();
                     }
                 }

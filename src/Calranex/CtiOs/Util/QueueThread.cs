@@ -36,9 +36,10 @@ namespace Calranex.CtiOs.Util
 			// Items are always taken from index 0 and appended at the end, so the list works as a
 			// FIFO queue.
 			m_Q = new System.Collections.ArrayList(10);
-			// Monitor lock object shared by FlushQ and WaitFlushed; it is separate from the lock
-			// on this, which guards the queue itself.
-			m_sQFlush = "SyncObj to Flush QueueThread";
+			// Monitor lock object shared by FlushQ, WaitFlushed and Run; it is separate from the
+			// lock on this, which guards the queue itself, and a new string, so that no other
+			// queue shares it.
+			m_sQFlush = new System.String("SyncObj to Flush QueueThread".ToCharArray());
 		}
 		
 		public QueueThread()
@@ -138,8 +139,15 @@ namespace Calranex.CtiOs.Util
 					m_Q.Remove(QItem);
 				
 				// The handler runs while the queue lock is held, so Post callers block until it
-				// returns.
-				ServiceQueue(QItem);
+				// returns. A handler that throws loses only its own item; the pump goes on.
+				try
+				{
+					ServiceQueue(QItem);
+				}
+				catch (System.Exception e) when (!(e is System.Threading.ThreadInterruptedException))
+				{
+					LOG(CRIT, "GetQItem, ServiceQueue failed: " + Calranex.CtiOs.Util.Utility_Methods.GetExceptionDetails(e));
+				}
 				
 				// A null item is the stop marker posted by FlushQ; seeing it starts flushing.
 				if (null == QItem)
@@ -175,12 +183,10 @@ namespace Calranex.CtiOs.Util
 				LOG(LOGIC, "FlushQ, Setting Queue flush signal");
 				lock (this)
 				{
-					// The pulse wakes one WaitFlushed caller as soon as the flush starts, not when
-					// it finishes.
+					// WaitFlushed callers are woken by Run once the queue has been served to the end.
 					if (m_bQIsFlushed == false && m_bQFlushing == false)
 					{
 						m_bQFlushing = true;
-						System.Threading.Monitor.Pulse(m_sQFlush);
 					}
 				}
 			}
@@ -222,8 +228,7 @@ namespace Calranex.CtiOs.Util
 						else
 							System.Threading.Monitor.Wait(m_sQFlush, System.TimeSpan.FromMilliseconds(System.Convert.ToDouble(lMilliseconds)));
 						
-						// Waking on a timeout or an early pulse leaves the flag unset, so the
-						// method returns false.
+						// Waking on a timeout leaves the flag unset, so the method returns false.
 						if (m_bQIsFlushed == false)
 						{
 							return false;
@@ -234,6 +239,7 @@ namespace Calranex.CtiOs.Util
 					{
 						LOG(CRIT, "Thread" + ((System.Threading.Thread.CurrentThread.Name != null)?System.Threading.Thread.CurrentThread.Name:" <unnamed>") + " Aborted...");
 						LOG(CRIT, "Exception caught: " + Calranex.CtiOs.Util.Utility_Methods.GetExceptionDetails(e));
+						return false;
 					}
 				}
 				return true;
@@ -295,6 +301,8 @@ namespace Calranex.CtiOs.Util
 			}
 			while (!bExitRun);
 			
+			// The queue is now marked flushed; this wakes every WaitFlushed caller.
+			lock (m_sQFlush) System.Threading.Monitor.PulseAll(m_sQFlush);
 			LOG(LOGIC, "Run, Exiting");
 		}
 	}

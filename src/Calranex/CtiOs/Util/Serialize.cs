@@ -370,10 +370,8 @@ namespace  Calranex.CtiOs.Util
 		{		
 			System.String sMsg;
 			
-			// Only length is checked against the allocated array, not against m_iLen or iIndex, so
-			// a read can return zero bytes from unused capacity or throw from Array.Copy instead
-			// of CtiOsException.
-			if ((iLen <= 0) || (m_byteDataBuf == null) || (iLen > m_byteDataBuf.Length))
+			// The read must lie within the valid data, m_iLen bytes from the start.
+			if ((iLen <= 0) || (m_byteDataBuf == null) || (iIndex < 0) || (iIndex + iLen > m_iLen))
 			{
 				sMsg = "Serialize.IndexRead, Failed to read " + iLen + "bytes from byte array at " + 
 					iIndex + "in m_byteDataBuf of total length" + m_byteDataBuf.Length;
@@ -400,7 +398,7 @@ namespace  Calranex.CtiOs.Util
 		{		
 			System.String sMsg;
 			
-			// Unlike IndexRead, this checks the index against the valid data length m_iLen.
+			// Like IndexRead, this checks the index against the valid data length m_iLen.
 			if ((m_byteDataBuf == null) || (iIndex >= m_iLen) || (iIndex >= m_byteDataBuf.Length))
 			{
 				sMsg = "Serialize.IndexRead, Failed to read 1 byte from byte array at " + 
