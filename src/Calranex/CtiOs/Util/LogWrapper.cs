@@ -183,16 +183,16 @@ namespace Calranex.CtiOs.Util
         protected virtual void StartExpireMonitorTimer()
         {
             DateTime dtCurrentTime = DateTime.Now;
-            // Despite its name, this holds the milliseconds from whole hours since midnight; the
-            // next line adds whole minutes. Seconds are ignored.
-            long milliSecIntoCurrentHour = (long) dtCurrentTime.Hour * MILLISEC_PER_HOUR;
-            long milliSecIntoCurrentday = (long) dtCurrentTime.Minute * MILLISEC_PER_MINUTE;
+            // The milliseconds of the whole hours since midnight, then of the whole minutes into
+            // the current hour. Seconds are ignored.
+            long milliSecOfHoursIntoDay = (long) dtCurrentTime.Hour * MILLISEC_PER_HOUR;
+            long milliSecOfMinutesIntoHour = (long) dtCurrentTime.Minute * MILLISEC_PER_MINUTE;
             // Example at 22:30: 22 * 3,600,000 + 30 * 60,000 = 81,000,000 ms into the day, so
             // 86,400,000 - 81,000,000 = 5,400,000 ms (90 minutes) remain until midnight.
-            long milliSecToMidnight = (long) (MILLISEC_PER_DAY - (milliSecIntoCurrentHour + milliSecIntoCurrentday));
+            long milliSecToMidnight = MILLISEC_PER_DAY - (milliSecOfHoursIntoDay + milliSecOfMinutesIntoHour);
             // Adding 300,000 gives a first due time of 5,700,000 ms. Because seconds are dropped,
             // a start at 22:30:40 fires at 00:05:40, between five and six minutes past midnight.
-            long milliSecAfter5MinPastMidnight = (long) (milliSecToMidnight + (5 * MILLISEC_PER_MINUTE));
+            long milliSecAfter5MinPastMidnight = milliSecToMidnight + (5 * MILLISEC_PER_MINUTE);
 
             TimerCallback tcb = new TimerCallback(CheckExpiredTraceFiles);
             // Later ticks are 24 hours after the first one. They run on a thread-pool thread, so
@@ -202,7 +202,7 @@ namespace Calranex.CtiOs.Util
 
         /// <summary>
         /// Create a new file based on the name of the file given. Appends the 
-        /// domain name and time stamp to the end of the filename.
+        /// user name and time stamp to the end of the filename.
         /// </summary>
         /// <param name="fileName">The base name of the trace file to be created</param>
         /// <exception cref="System.ArgumentNullException">fileName is null</exception>
@@ -289,13 +289,13 @@ namespace Calranex.CtiOs.Util
 
             // The current user name is added to the file name, so users sharing one log directory
             // get separate files.
-            string traceDomainName = System.Environment.UserName;
-            if (traceDomainName != null)
+            string traceUserName = System.Environment.UserName;
+            if (traceUserName != null)
             {
                 // Example: "c:\logs\app" becomes "c:\logs\app.user." The trailing dot separates
                 // the name from the time stamp that CreateFile() adds.
                 tempFileName = String.Format(CultureInfo.CurrentCulture,
-                                             "{0}.{1}.", tempFileName, traceDomainName.Trim());
+                                             "{0}.{1}.", tempFileName, traceUserName.Trim());
             }
             m_fileName = tempFileName;
             // Holds the name with the user part and without the folder, such as "app.user.". The
@@ -591,8 +591,7 @@ namespace Calranex.CtiOs.Util
 
             for (int i = 0; i < numFilesToDelete; i++)
             {
-                object fileObj = fileSortedList.GetByIndex(i);
-                FileInfo fileToDelete = (FileInfo)fileObj;
+                FileInfo fileToDelete = (FileInfo)fileSortedList.GetByIndex(i);
                 // A file that cannot be deleted is logged and skipped; the loop still tries the
                 // rest, so fewer files than asked may be removed.
                 try

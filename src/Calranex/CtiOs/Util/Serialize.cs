@@ -86,7 +86,7 @@ namespace  Calranex.CtiOs.Util
 			* but not necessary as we are working on an array. Instead of doing checking
 			* again, we keep track on m_iLen
 			**/
-			System.Array.Copy((System.Array) byteData, 0, (System.Array) m_byteDataBuf, iIndex, iLen);
+			System.Array.Copy(byteData, 0, m_byteDataBuf, iIndex, iLen);
 			
 			/*
 			* Increment total length of buffer.  Determine amount of buffer added
