@@ -458,7 +458,6 @@ namespace Agilent.SoldaTor.Util.netutil
 		{
 			object res = null;
 			Sample sam;
-            int j;
 			
 			switch (evarg.cmdName)
 			{
@@ -774,12 +773,7 @@ namespace Agilent.SoldaTor.Util.netutil
 				case "ACQTXT_IsAcquiringFirstRun":
 				{
 					// parameter is string ACQTXTPath
-					j = 0;
-					if (AcquiringUtils.IsAcquiringFirstRun((String)evarg.cmdParamList[0].Value))
-					{
-						j = 1;
-					}
-					res = (double)j;
+					res = AcquiringUtils.IsAcquiringFirstRun((String)evarg.cmdParamList[0].Value) ? 1.0 : 0.0;
 					break;
 				}
 				#endregion
@@ -844,7 +838,7 @@ namespace Agilent.SoldaTor.Util.netutil
 					try
 					{
 						// Any failure in reading the value becomes command error 1.
-						res = RegistryAccess.GetRegistryVal((string)evarg.cmdParamList[0].Value, ((object)evarg.cmdParamList[1].Value).ToString());
+						res = RegistryAccess.GetRegistryVal((string)evarg.cmdParamList[0].Value, evarg.cmdParamList[1].Value.ToString());
 					}
 					catch
 					{
@@ -1177,15 +1171,15 @@ namespace Agilent.SoldaTor.Util.netutil
 			if (register.Exists)
 			{
 				bool bSaVal = true;
-				Reg.RegSaveMode iMode = (Reg.RegSaveMode)Reg.RegSaveMode.RegsaveModeOverwrite;
+				Reg.RegSaveMode iMode = Reg.RegSaveMode.RegsaveModeOverwrite;
 				// The mode is matched without regard to case, so "new", "New" and "NEW" all give
 				// create-new; any token other than NEW or APPEND raises an error and nothing is
 				// saved.
 				sMode = sMode.ToUpper();
 				if (sMode == "NEW")
-					iMode = (Reg.RegSaveMode)Reg.RegSaveMode.RegsaveModeCreateNew;
+					iMode = Reg.RegSaveMode.RegsaveModeCreateNew;
 				else if (sMode == "APPEND")
-					iMode = (Reg.RegSaveMode)Reg.RegSaveMode.RegsaveModeAppend;
+					iMode = Reg.RegSaveMode.RegsaveModeAppend;
 				else
 				{
 					bSaVal = false;

@@ -16,12 +16,7 @@ namespace Agilent.SoldaTor.Util.netutil
 
         public static string GetChemIniFile()
         {
-            string sStation;
-            
-            IntPtr pStation = GetIniFile();
-            sStation = Marshal.PtrToStringUni(pStation);
-            
-            return sStation;
+            return Marshal.PtrToStringUni(GetIniFile());
         }
 
         /// <summary>
@@ -33,7 +28,7 @@ namespace Agilent.SoldaTor.Util.netutil
             System.Text.StringBuilder stringBuilder = new StringBuilder(1024);
             // With no directory in the file name, the Windows profile API looks for the file in
             // the Windows directory, not next to the program.
-            GetPrivateProfileString(category, key, null, stringBuilder, 1024, "SOLDATOR.INI");
+            GetPrivateProfileString(category, key, null, stringBuilder, stringBuilder.Capacity, "SOLDATOR.INI");
             return stringBuilder.ToString();
         }
 
@@ -158,8 +153,7 @@ namespace Agilent.SoldaTor.Util.netutil
 
         public static string createGuid()
         {
-            Guid g = System.Guid.NewGuid();
-            return g.ToString();
+            return Guid.NewGuid().ToString();
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Agilent.SoldaTor.Util.netutil
             dlgHookProc = DialogHookProc;
             // Calling this twice overwrites _hook, leaving the first hook without a handle to
             // remove it.
-            _hook = SetWindowsHookEx((int)WH_CBT, dlgHookProc, (IntPtr)0, (int)GetCurrentThreadId());
+            _hook = SetWindowsHookEx((int)WH_CBT, dlgHookProc, IntPtr.Zero, (int)GetCurrentThreadId());
         }
 
         public static void UnsubClassMessagebox()

@@ -53,7 +53,7 @@ namespace Agilent.SoldaTor.Util.netutil
             }
             else
             {
-                TabHdr tph = new TabHdr("DeleteProtected", (double)1);
+                TabHdr tph = new TabHdr("DeleteProtected", 1.0);
                 tDDT.Append(tph);
             }
             if (tDDT.hdr("InsertProtected").Exists)
@@ -64,7 +64,7 @@ namespace Agilent.SoldaTor.Util.netutil
             }
             else
             {
-                TabHdr tph = new TabHdr("InsertProtected", (double)1);
+                TabHdr tph = new TabHdr("InsertProtected", 1.0);
                 tDDT.Append(tph);
             }
 

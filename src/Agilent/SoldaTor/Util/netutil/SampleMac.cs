@@ -21,7 +21,6 @@ namespace Agilent.SoldaTor.Util.netutil
         {
             double ret = 1;
             ArrayList arrLines = new ArrayList();
-            Encoding asicii = System.Text.Encoding.Unicode;
             if (File.Exists(macFile))
             {
                 try
@@ -62,9 +61,8 @@ namespace Agilent.SoldaTor.Util.netutil
                             string strValueLine = strMacLine.Substring(nSampleCalIStdLength);
                             if (strValueLine.StartsWith(",")) strValueLine = strValueLine.Substring(1);
                             string[] strValues = strValueLine.Split(',');
-                            string strSampleCalIStdCommand = strSampleCalIStd;
-                            int inte = 1;
-                            double doub = -1;
+                            int nISTDNum = 1;
+                            double dISTDAmt = -1;
                             int i = 0;
                             double d = 0;
                             string str = "";
@@ -81,7 +79,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                     // untouched.
                                     i = int.Parse(str);
                                 }
-                                inte = i;
+                                nISTDNum = i;
                             }
                             if (strValues.Length > 1)
                             {
@@ -91,25 +89,24 @@ namespace Agilent.SoldaTor.Util.netutil
                                 {
                                     d = double.Parse(str, CultureInfo.InvariantCulture);
                                 }
-                                doub = d;
+                                dISTDAmt = d;
                             }
                             if (dISTDNum != -1)
                             {
                                 // The fractional part is dropped, so 2.7 is written as 2.
-                                inte = (int)dISTDNum;
+                                nISTDNum = (int)dISTDNum;
                             }
                             if (dISTDAmount != -1)
                             {
-                                doub = (double)dISTDAmount;
+                                dISTDAmt = dISTDAmount;
                             }
                             // Every matched line is rewritten in the canonical form "KEYWORD
                             // n,amount", discarding any other fields or spacing.
-                            arrLines.Add(strSampleCalIStdCommand + " " + inte.ToString() + "," +
-                                doub.ToString(CultureInfo.InvariantCulture));
+                            arrLines.Add(strSampleCalIStd + " " + nISTDNum.ToString() + "," +
+                                dISTDAmt.ToString(CultureInfo.InvariantCulture));
                         }
                         else if (strMacLine.StartsWith(strSampleCalAmt))
                         {
-                            string strSampleCalAmtCommand = strSampleCalAmt;
                             string strValueLine = strMacLine.Substring(nSampleCalAmtLength);
                             if (strValueLine.StartsWith(",")) strValueLine = strValueLine.Substring(1);
                             string[] strValues = strValueLine.Split(',');
@@ -153,18 +150,18 @@ namespace Agilent.SoldaTor.Util.netutil
                             }
                             if (dSampleAmount != -1)
                             {
-                                dSampleAmt = (double)dSampleAmount;
+                                dSampleAmt = dSampleAmount;
                             }
                             if (dMultiplier != -1)
                             {
-                                dMul = (double)dMultiplier;
+                                dMul = dMultiplier;
                             }
                             if (dDilution != -1)
                             {
-                                dDil = (double)dDilution;
+                                dDil = dDilution;
                             }
                             // Fields absent from the original line are written as -1.
-                            arrLines.Add(strSampleCalAmtCommand + " " + dSampleAmt.ToString(CultureInfo.InvariantCulture) + "," +
+                            arrLines.Add(strSampleCalAmt + " " + dSampleAmt.ToString(CultureInfo.InvariantCulture) + "," +
                                 dMul.ToString(CultureInfo.InvariantCulture) + "," + dDil.ToString(CultureInfo.InvariantCulture));
                         }
                         else

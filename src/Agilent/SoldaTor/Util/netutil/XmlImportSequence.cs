@@ -46,8 +46,8 @@ namespace Agilent.SoldaTor.Util.netutil
             if (resultTab == string.Empty) return;
             if (mapTab == string.Empty) return;
 
-            RegLib RegLib = new RegLib(HpCore.getInstance().hRegLibId);
-            Reg impReg = RegLib.reg(register);
+            RegLib regLib = new RegLib(HpCore.getInstance().hRegLibId);
+            Reg impReg = regLib.reg(register);
 
             if (!impReg.Exists) return;
             if (impReg.NumObjs < 1) return;
@@ -183,20 +183,20 @@ namespace Agilent.SoldaTor.Util.netutil
                 xReader.Close();
             }
 
-            RegLib RegLib = new RegLib(RegLibID);
+            RegLib regLib = new RegLib(RegLibID);
             xnRoot = doc.DocumentElement;
 
-            if (!(RegLib.reg(registerName).Exists))
+            if (!(regLib.reg(registerName).Exists))
                 return 0;
 
 
-            if (!(RegLib.reg(registerName).obj(1).Exists))
+            if (!(regLib.reg(registerName).obj(1).Exists))
                 return 0;
 
-            if (!(RegLib.reg(registerName).obj(1).tab(tableName).Exists))
+            if (!(regLib.reg(registerName).obj(1).tab(tableName).Exists))
                 return 0;
 
-            Tab tab = RegLib.reg(registerName).obj(1).tab(tableName);
+            Tab tab = regLib.reg(registerName).obj(1).tab(tableName);
             if (xnRoot.HasChildNodes) //descendants of root are "CommonInformation" and "BatchInformation" nodes
             {
                 for (XmlNode xnChild = xnRoot.FirstChild; xnChild != null; xnChild = xnChild.NextSibling)

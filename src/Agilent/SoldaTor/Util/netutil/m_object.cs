@@ -126,7 +126,6 @@ namespace Agilent.SoldaTor.Util.netutil
         /// </summary>
         public static bool IsAcquiringFirstRun(string seqpath)
         {
-            ArrayList contents = new ArrayList();
             string sTxtFile = Path.Combine(seqpath, "ACQUIRING.TXT");
             bool bFlag = false;
             if (File.Exists(sTxtFile))
@@ -211,8 +210,6 @@ namespace Agilent.SoldaTor.Util.netutil
         /// </summary>
         public static void AddDataFile(string datafile, string seqpath)
         {
-            ArrayList contents = new ArrayList();
-            Encoding enc = Encoding.Unicode;
             string sTxtFile = Path.Combine(seqpath, "ACQUIRING.TXT");
             datafile = DataFileLabel + datafile.ToUpper();
             if (File.Exists(sTxtFile))
@@ -248,7 +245,6 @@ namespace Agilent.SoldaTor.Util.netutil
         public static void RmvDataFile(string datafile, string seqpath)
         {
             ArrayList contents = new ArrayList();
-            Encoding enc = Encoding.Unicode;
             string sTxtFile = Path.Combine(seqpath, "ACQUIRING.TXT");
             datafile = DataFileLabel + datafile.ToUpper();
             if (File.Exists(sTxtFile))
@@ -288,7 +284,6 @@ namespace Agilent.SoldaTor.Util.netutil
         public static void PumpMessagesUnlockWait(int RegLibId)
         {
             MSG msg = new MSG();
-            HandleRef hwnd = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
 
             // The unlock request is queued before the loop starts, so its reply message cannot
             // arrive before messages are being pumped.
@@ -296,7 +291,7 @@ namespace Agilent.SoldaTor.Util.netutil
 
             // GetMessage returns false on WM_QUIT, which also ends the wait even if the unlock
             // never came.
-            while (WinSDK.GetMessage(ref msg, (IntPtr)0, 0, 0))
+            while (WinSDK.GetMessage(ref msg, IntPtr.Zero, 0, 0))
             {
                 // User input is pulled from the queue but not dispatched, so the UI ignores clicks
                 // and keys while the wait lasts but still repaints.
@@ -331,8 +326,8 @@ namespace Agilent.SoldaTor.Util.netutil
         {
             MSG msg = new MSG();
             msgWindow = new Agilent.SoldaTor.Util.WinSDKLib.MessageWindow();
-            msgWindow.OnMessage = WndProc; ;
-            msg.hwnd = (int)(System.IntPtr)msgWindow.Handle;
+            msgWindow.OnMessage = WndProc;
+            msg.hwnd = (int)msgWindow.Handle;
             msg.message = (int)UNLOCK_MESSAGE.WMU_UNLOCK;
             msg.lParam = 0;
             msg.wParam = 0;
@@ -389,7 +384,7 @@ namespace Agilent.SoldaTor.Util.netutil
             ArrayList objout = new ArrayList();
             if (cpvarName != string.Empty)
             {
-                Agilent.SoldaTor.Util.CpProxyLib.CpProxy.CpTypes ct = HpCore.getInstance().MainCpProxy().CpGetType(cpvarName);
+                CpProxy.CpTypes ct = HpCore.getInstance().MainCpProxy().CpGetType(cpvarName);
                 if (ct == CpProxy.CpTypes.String)
                     bMutable = true;
             }
@@ -548,7 +543,7 @@ namespace Agilent.SoldaTor.Util.netutil
             ArrayList objout = new ArrayList();
             if (!String.IsNullOrEmpty(cpvarName))
             {
-                Agilent.SoldaTor.Util.CpProxyLib.CpProxy.CpTypes ct = HpCore.getInstance().MainCpProxy().CpGetType(cpvarName);
+                CpProxy.CpTypes ct = HpCore.getInstance().MainCpProxy().CpGetType(cpvarName);
                 if (ct == CpProxy.CpTypes.String)
                     bMutable = true;
             }
@@ -1018,7 +1013,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                                 int deltaType, double deltaValue)
         {
             double bRet = 0;
-            float fDelta=0, fZoomXMin=0, fZoomXMax=0, fSkimXStart=0, fSkimXEnd=0;
+            float fDelta=0;
             RegLib reglib = new RegLib(HpCore.getInstance().hRegLibId);
             Reg regChrom = reglib.reg("CHROMREG");
             if (!regChrom.Exists)
@@ -1058,10 +1053,8 @@ namespace Agilent.SoldaTor.Util.netutil
             // skim from 1.95 to 3.05.
             for (int i = 1; i <= rows; i++)
             {
-                float istart = 0;
-                float iend = 0;
-                istart = startpoint[i - 1] - fDelta;
-                iend = endpoint[i - 1] + fDelta;
+                float istart = startpoint[i - 1] - fDelta;
+                float iend = endpoint[i - 1] + fDelta;
                 if ((skimXStart > istart) && (skimXEnd < iend))
                 {
                     bRet = 1;

@@ -157,23 +157,23 @@ namespace Agilent.SoldaTor.Util.netutil
                 int n = chromreg.NumObjs;
                 for (int i = 1; i <= n; ++i)
                 {
-                    Obj wI_Chr = chromreg.obj(i);
+                    Obj chromObj = chromreg.obj(i);
 
-                    if (!wI_Chr.ndr("rawdatafile").Exists)
+                    if (!chromObj.ndr("rawdatafile").Exists)
                         continue;//if this doesn't exist then skip it.
 
                     // Rows are grouped by upper-cased raw data file, so the sample file of each
                     // data folder is read only once, even when several rows (signals) share it.
-                    string key = wI_Chr.ndr("rawdatafile").Value.ToString().ToUpperInvariant();
+                    string key = chromObj.ndr("rawdatafile").Value.ToString().ToUpperInvariant();
                     if (result.ContainsKey(key))
                     {
-                        result[key].Add(wI_Chr);
+                        result[key].Add(chromObj);
                     }//end if statement
                     else
                     {
                         //create the arraylist
                         ArrayList list = new ArrayList();
-                        list.Add(wI_Chr);
+                        list.Add(chromObj);
                         result.Add(key, list);
                     }//end else newly  created.
                 }//end for loop
@@ -189,28 +189,28 @@ namespace Agilent.SoldaTor.Util.netutil
                         Sample cS = new Sample(path);
                         refdatafile = cS.RefDataFilePath;
                     }//end isinfoindatafolder
-                    foreach (Obj wI_Chr2 in result[key])
+                    foreach (Obj chromObj in result[key])
                     {
                         //make sure that  there is a refdatafile value in  there.
-                        if (!wI_Chr2["Refdatafile"].Exists)
+                        if (!chromObj["Refdatafile"].Exists)
                         {
-                            wI_Chr2.Append(new Ndr("Refdatafile", ""));
+                            chromObj.Append(new Ndr("Refdatafile", ""));
                         }//end if not refdatafile
-                        if (!wI_Chr2["Refdatafile_full"].Exists)
+                        if (!chromObj["Refdatafile_full"].Exists)
                         {
-                            wI_Chr2.Append(new Ndr("Refdatafile_full", ""));
+                            chromObj.Append(new Ndr("Refdatafile_full", ""));
                         }//end if not refdatafile_full
-                        if (!wI_Chr2["Refdatafile_exists"].Exists)
+                        if (!chromObj["Refdatafile_exists"].Exists)
                         {
-                            wI_Chr2.Append(new Ndr("Refdatafile_exists", 0.0));
+                            chromObj.Append(new Ndr("Refdatafile_exists", 0.0));
                         }
-                        if (!wI_Chr2["Refdatafile_comment"].Exists)
+                        if (!chromObj["Refdatafile_comment"].Exists)
                         {
-                            wI_Chr2.Append(new Ndr("Refdatafile_comment", ""));
+                            chromObj.Append(new Ndr("Refdatafile_comment", ""));
                         }
                         // A row whose folder has no sample file gets an empty Refdatafile. Its
                         // _full and _exists fields are left as they are.
-                        wI_Chr2["Refdatafile"].Value = refdatafile;
+                        chromObj["Refdatafile"].Value = refdatafile;
 
                         //if we have a ref datafile then make sure it is absolute if it is not rooted.
                         if (!String.IsNullOrEmpty(refdatafile))
@@ -223,15 +223,15 @@ namespace Agilent.SoldaTor.Util.netutil
                                 // "B.D" gives C:\Data\B.D.
                                 refdatafull = Path.Combine(Path.GetDirectoryName(path), Path.GetFileName(refdatafile));
                             }
-                            wI_Chr2["Refdatafile_full"].Value = (object)refdatafull;
+                            chromObj["Refdatafile_full"].Value = refdatafull;
                             //now check if refdatafile exists or not.
                             if (Directory.Exists(refdatafull))
                             {
-                                wI_Chr2["Refdatafile_exists"].Value = 1;
+                                chromObj["Refdatafile_exists"].Value = 1;
                             }//end if exists
                             else
                             {
-                                wI_Chr2["Refdatafile_exists"].Value = 0;
+                                chromObj["Refdatafile_exists"].Value = 0;
                             }
                         }//end if not refdatafile
                     }//end for each
@@ -247,17 +247,17 @@ namespace Agilent.SoldaTor.Util.netutil
                 var singlebs = new List<string>();
                 // A batch file X.B is updated only when a matching X.S exists next to it. When no
                 // .B file has a matching .S, matching .log files are used instead.
-                var singleBusbafiles = Directory.GetFiles(DataPath, "*.S").Select(Path.GetFileNameWithoutExtension).ToList();
-                var singleMsbfiles = Directory.GetFiles(DataPath, "*.B").Select(Path.GetFileNameWithoutExtension).ToList();
-                var matchingFiles = singleBusbafiles.Intersect(singleMsbfiles, new InvariantIgnoreCaseStringComparer()).ToList();
+                var sFileNames = Directory.GetFiles(DataPath, "*.S").Select(Path.GetFileNameWithoutExtension).ToList();
+                var bFileNames = Directory.GetFiles(DataPath, "*.B").Select(Path.GetFileNameWithoutExtension).ToList();
+                var matchingFiles = sFileNames.Intersect(bFileNames, new InvariantIgnoreCaseStringComparer()).ToList();
                 if (matchingFiles.Any())
                 {
                     singlebs = matchingFiles;
                 }
                 else
                 {
-                    var singleBbyFromLogfiles = Directory.GetFiles(DataPath, "*.log").Select(Path.GetFileNameWithoutExtension).ToList();
-                    var matchingFilesFromLog = singleBbyFromLogfiles.Intersect(singleMsbfiles, new InvariantIgnoreCaseStringComparer()).ToList();
+                    var logFileNames = Directory.GetFiles(DataPath, "*.log").Select(Path.GetFileNameWithoutExtension).ToList();
+                    var matchingFilesFromLog = logFileNames.Intersect(bFileNames, new InvariantIgnoreCaseStringComparer()).ToList();
                     if (matchingFilesFromLog.Any())
                     {
                         singlebs = matchingFilesFromLog;
@@ -291,7 +291,7 @@ namespace Agilent.SoldaTor.Util.netutil
         }
         internal static bool LoadAndUpdateBatchFile(string filePath, string DataFile, double dSampleAmount, double dMultiplier, double dDilution, double dISTDAmount, string refDataFilePath, string DAMethodPath, string ACQMethodPath)
         {
-            bool bnd = false;
+            bool bFound = false;
             bool bWriteBatch = false; //write batch file only when modified...
             Reg batchreg = null;
             try
@@ -316,7 +316,7 @@ namespace Agilent.SoldaTor.Util.netutil
                         for (int iRow = 1; iRow <= runtab.Rows; ++iRow)
                         {
                             // Only the first row with this exact (case-sensitive) DataFile is
-                            // updated. bnd stops the loop after that row.
+                            // updated. bFound stops the loop after that row.
                             if ((string)runtab[iRow, "DataFile"] == DataFile)
                             {
                                 if ((double)runtab[iRow, "SampAmount"] != dSampleAmount)
@@ -367,9 +367,9 @@ namespace Agilent.SoldaTor.Util.netutil
                                     runtab[iRow, "ACQMethodPath"] = ACQMethodPath;
                                     bWriteBatch = true;
                                 }
-                                bnd = true;
+                                bFound = true;
                             }
-                            if (bnd)
+                            if (bFound)
                                 break;
                         }
                     }
@@ -384,7 +384,7 @@ namespace Agilent.SoldaTor.Util.netutil
             }
             catch { }
             finally { if (batchreg != null) batchreg.Dispose(); }
-            return bnd;
+            return bFound;
         }
         internal static string GetAcqMethodPathFromAcqRes(string fullDataPath)
         {
@@ -481,8 +481,7 @@ namespace Agilent.SoldaTor.Util.netutil
             // ISTD,<int NUMBER>,<float AMOUNT (in uG/ml)>
             line = line.Substring(ISTDLabel.Length);
             if (line.StartsWith(",")) line = line.Substring(1);
-            string[] parts;
-            parts = line.Split(',');
+            string[] parts = line.Split(',');
             int ISTDNum = 1;
             double ISTDAmount = 0.0;
             if (parts.Length > 0)
@@ -511,26 +510,22 @@ namespace Agilent.SoldaTor.Util.netutil
             // SAMPLECALAMT,<float Amount>,<float Multiplier>,<float Dilution>
             line = line.Substring(AMTLabel.Length);
             if (line.StartsWith(",")) line = line.Substring(1);
-            string[] parts;
-            parts = line.Split(',');
+            string[] parts = line.Split(',');
             if (parts.Length > 0)
             {
-                string res = parts[0];
-                res = res.Trim();
+                string res = parts[0].Trim();
                 if (res != string.Empty)
                     SampleAmount = Double.Parse(res, g_ci.NumberFormat);
             }
             if (parts.Length > 1)
             {
-                string res = parts[1];
-                res = res.Trim();
+                string res = parts[1].Trim();
                 if (res != string.Empty)
                     Multiplier = Double.Parse(res, g_ci.NumberFormat);
             }
             if (parts.Length > 2)
             {
-                string res = parts[2];
-                res = res.Trim();
+                string res = parts[2].Trim();
                 if (res != string.Empty)
                     Dilution = Double.Parse(res, g_ci.NumberFormat);
             }
@@ -979,21 +974,21 @@ namespace Agilent.SoldaTor.Util.netutil
             itemXML = sampleXml.CreateElement("ISTDs");
             for (int i = 0; i < m_ISTDs.Count; ++i)
             {
-                XmlElement itemXML2 = sampleXml.CreateElement("ISTD");
-                XmlAttribute item2Att = sampleXml.CreateAttribute("Num");
-                item2Att.Value = m_ISTDs[i].ISTDNum.ToString(g_ci.NumberFormat);
-                itemXML2.Attributes.Append(item2Att);
-                itemXML2.InnerText = m_ISTDs[i].ISTDAmount.ToString(g_ci.NumberFormat);
-                itemXML.AppendChild(itemXML2);
+                XmlElement istdXML = sampleXml.CreateElement("ISTD");
+                XmlAttribute numAtt = sampleXml.CreateAttribute("Num");
+                numAtt.Value = m_ISTDs[i].ISTDNum.ToString(g_ci.NumberFormat);
+                istdXML.Attributes.Append(numAtt);
+                istdXML.InnerText = m_ISTDs[i].ISTDAmount.ToString(g_ci.NumberFormat);
+                itemXML.AppendChild(istdXML);
             }
             ParentNode.AppendChild(itemXML);
 
             itemXML = sampleXml.CreateElement("TargetMasses");
             for (int i = 0; i < m_TargetMasses.Count; ++i)
             {
-                XmlElement itemXML2 = sampleXml.CreateElement("TargetMass");
-                itemXML2.InnerText = m_TargetMasses[i].ToString(g_ci.NumberFormat);
-                itemXML.AppendChild(itemXML2);
+                XmlElement massXML = sampleXml.CreateElement("TargetMass");
+                massXML.InnerText = m_TargetMasses[i].ToString(g_ci.NumberFormat);
+                itemXML.AppendChild(massXML);
             }
             ParentNode.AppendChild(itemXML);
             itemXML = sampleXml.CreateElement("RefDataFilePath");
@@ -1093,7 +1088,7 @@ namespace Agilent.SoldaTor.Util.netutil
                         for (int i = 0; i < m_TargetMasses.Count; ++i)
                         {
                             // Table rows are 1-based, so list index i goes to row i + 1.
-                            targetMassTab[i + 1, "Masses"] = (Double)m_TargetMasses[i];
+                            targetMassTab[i + 1, "Masses"] = m_TargetMasses[i];
                         }
                     }
                     chromres_obj.Append(targetMassTab);
@@ -1150,40 +1145,32 @@ namespace Agilent.SoldaTor.Util.netutil
                 // 7. Any other version string leaves every field at its Reset value.
                 if (version == "2")
                 {
-                    XmlNode itemXML9 = Sample.ChildNodes[9];
-                    m_ACQMethodPath = itemXML9.InnerText;
-                    XmlNode itemXML10 = Sample.ChildNodes[10];
-                    m_DAMethodPath = itemXML10.InnerText;
+                    m_ACQMethodPath = Sample.ChildNodes[9].InnerText;
+                    m_DAMethodPath = Sample.ChildNodes[10].InnerText;
                 }
                 if (version == "2" || version == "1")
                 {
-                    XmlNode itemXML8 = Sample.ChildNodes[8];
-                    m_RefDataFilePath = itemXML8.InnerText;
+                    m_RefDataFilePath = Sample.ChildNodes[8].InnerText;
                 }
                 if (version == "2" || version == "1" || version == "0")
                 {
-                    XmlNode itemXML1 = Sample.ChildNodes[1];
-                    m_SampleName = itemXML1.InnerText;
-                    XmlNode itemXML2 = Sample.ChildNodes[2];
-                    m_dSampleAmount = Double.Parse(itemXML2.InnerText, g_ci.NumberFormat);
-                    XmlNode itemXML3 = Sample.ChildNodes[3];
-                    m_dMultiplier = Double.Parse(itemXML3.InnerText, g_ci.NumberFormat);
-                    XmlNode itemXML4 = Sample.ChildNodes[4];
-                    m_dDilution = Double.Parse(itemXML4.InnerText, g_ci.NumberFormat);
-                    XmlNode itemXML5 = Sample.ChildNodes[5];
-                    m_SampleInfo = itemXML5.InnerText;
-                    XmlNode itemXML6 = Sample.ChildNodes[6];
-                    for (int i = 0; i < itemXML6.ChildNodes.Count; ++i)
+                    m_SampleName = Sample.ChildNodes[1].InnerText;
+                    m_dSampleAmount = Double.Parse(Sample.ChildNodes[2].InnerText, g_ci.NumberFormat);
+                    m_dMultiplier = Double.Parse(Sample.ChildNodes[3].InnerText, g_ci.NumberFormat);
+                    m_dDilution = Double.Parse(Sample.ChildNodes[4].InnerText, g_ci.NumberFormat);
+                    m_SampleInfo = Sample.ChildNodes[5].InnerText;
+                    XmlNode istdsNode = Sample.ChildNodes[6];
+                    for (int i = 0; i < istdsNode.ChildNodes.Count; ++i)
                     {
-                        XmlNode istdNode = itemXML6.ChildNodes[i];
+                        XmlNode istdNode = istdsNode.ChildNodes[i];
                         int num = Int32.Parse(istdNode.Attributes["Num"].Value, g_ci.NumberFormat);
                         double amt = Double.Parse(istdNode.InnerText, g_ci.NumberFormat);
                         m_ISTDs.Add(new ISTD(num, amt));
                     }
-                    XmlNode itemXML7 = Sample.ChildNodes[7];
-                    for (int i = 0; i < itemXML7.ChildNodes.Count; ++i)
+                    XmlNode massesNode = Sample.ChildNodes[7];
+                    for (int i = 0; i < massesNode.ChildNodes.Count; ++i)
                     {
-                        XmlNode mNode = itemXML7.ChildNodes[i];
+                        XmlNode mNode = massesNode.ChildNodes[i];
                         m_TargetMasses.Add(Double.Parse(mNode.InnerText, g_ci.NumberFormat));
                     }
                 }
