@@ -13,11 +13,11 @@ namespace Agilent.SoldaTor.Util.netutil
     /// This class is used to transform xml files containing sequence data into Agilent's XML sequence table format to them import it via
     /// the standard XML import into sequence tables. Use this class as follows:
     /// 
-    ///      XMLSequenceTransform xlstTransform = new XMLSequenceTransform(@"c:\Tranformation.xlst");
-    ///      xlstTransform.TransformFile("c:\TransformationData.xml");
-    ///      xlstTransform.WriteToSequenceTables("_SEQUENCE");
+    ///      XMLSequenceTransform xsltTransform = new XMLSequenceTransform(@"c:\Tranformation.xslt");
+    ///      xsltTransform.TransformFile("c:\TransformationData.xml");
+    ///      xsltTransform.WriteToSequenceTables("_SEQUENCE");
     ///      
-    ///      The transformation XSLT file (the tranformation.xlst file above) receives the parameter 'SourceInjector', which is set
+    ///      The transformation XSLT file (the tranformation.xslt file above) receives the parameter 'SourceInjector', which is set
     ///      automatically to the two values 'front' and 'back'. Thereby you can determine the injector in the transformation.
     ///  
     /// </summary>
@@ -48,7 +48,7 @@ namespace Agilent.SoldaTor.Util.netutil
         }
 
         /// <summary>
-        /// Empty constructor for a XLST transformation object. To transform files please use LoadTransformation( filename ) method to load the XSLT file.
+        /// Empty constructor for a XSLT transformation object. To transform files please use LoadTransformation( filename ) method to load the XSLT file.
         /// </summary>
         public XMLSequenceTransform()
         {
@@ -57,7 +57,7 @@ namespace Agilent.SoldaTor.Util.netutil
         }
 
         /// <summary>
-        /// Constructor for a XLST transformation object. Loads the XSLT file for transforming arbitrary input files.
+        /// Constructor for a XSLT transformation object. Loads the XSLT file for transforming arbitrary input files.
         /// </summary>
         /// <param name="transfFile">The path and name of the tranformation file</param>
         public XMLSequenceTransform(string transfFile)
@@ -98,7 +98,7 @@ namespace Agilent.SoldaTor.Util.netutil
         }
 
         /// <summary>
-        /// Transforms an xml input file using teh tranformation xstl
+        /// Transforms an xml input file using teh tranformation xslt
         /// </summary>
         /// <param name="inFile">The path and filename of the xml input file</param>
         public void TransformFile(string inFile)

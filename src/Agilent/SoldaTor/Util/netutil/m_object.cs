@@ -1012,7 +1012,7 @@ namespace Agilent.SoldaTor.Util.netutil
                                                 double skimXStart, double skimXEnd,
                                                 int deltaType, double deltaValue)
         {
-            double bRet = 0;
+            double dRet = 0;
             float fDelta=0;
             RegLib reglib = new RegLib(HpCore.getInstance().hRegLibId);
             Reg regChrom = reglib.reg("CHROMREG");
@@ -1057,16 +1057,16 @@ namespace Agilent.SoldaTor.Util.netutil
                 float iend = endpoint[i - 1] + fDelta;
                 if ((skimXStart > istart) && (skimXEnd < iend))
                 {
-                    bRet = 1;
+                    dRet = 1;
                     break;
                 }
             }
             // Second pass, reached only when no widened peak contains the skim: it is allowed
             // unless either end falls inside any unwidened peak, bounds included. With the peak
             // above, a skim from 1.5 to 2.5 is rejected and a skim from 3.5 to 4.0 is allowed.
-            if (bRet < 1)
+            if (dRet < 1)
             {
-                bRet = 1;
+                dRet = 1;
                 for (int i = 1; i <= rows; i++)
                 {
                     float istart = startpoint[i - 1];
@@ -1074,12 +1074,12 @@ namespace Agilent.SoldaTor.Util.netutil
                     if ((skimXStart >= istart && skimXStart <= iend) ||
                         (skimXEnd >= istart && skimXEnd <= iend))
                     {
-                        bRet = 0;
+                        dRet = 0;
                         break;
                     }
                 }
             }
-            return bRet;
+            return dRet;
         }
 
         /// <summary>
